@@ -1,0 +1,406 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Galvorio.Hms.Ads
+{
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='kx']"
+	[Register ("com/galvorio/hms/ads/kx", DoNotGenerateAcw=true)]
+	internal partial interface IKx : global::Com.Galvorio.Hms.Ads.IGc {
+
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='kx']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='java.lang.Integer']]"
+		[Register ("Code", "(Ljava/lang/Integer;)V", "GetCode_Ljava_lang_Integer_Handler:Com.Galvorio.Hms.Ads.IKxInvoker, XAdsNative-13.4.29.301")]
+		void Code (global::Java.Lang.Integer p0);
+
+	}
+
+	/// <summary>
+	/// Managed wrapper for a Java object that implements com/galvorio/hms/ads/kx. DoNotGenerateAcw
+	/// means no Java-side class is made for this type, so it only ever wraps existing Java
+	/// instances.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/galvorio/hms/ads/kx", DoNotGenerateAcw=true)]
+	internal class IKxInvoker : global::Java.Lang.Object, global::Com.Galvorio.Hms.Ads.IKx {
+		/// <summary>
+		/// The class name string must match the Register attribute above. Otherwise the peer lookup
+		/// and the instance check in Validate resolve a different Java type.
+		/// </summary>
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/galvorio/hms/ads/kx", typeof (IKxInvoker));
+
+		static IntPtr java_class_ref {
+			// This is the interface's class, used only for the type check in Validate. Method
+			// lookups use class_ref, the runtime class of the wrapped object.
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			// Reports the object's actual runtime class rather than the interface, since the
+			// instance may be any implementing class.
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		/// <summary>
+		/// Hides Object.GetObject so callers get the result typed as IKx.
+		/// </summary>
+		public static new global::Com.Galvorio.Hms.Ads.IKx GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IKx> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			// Validate runs inside the base constructor call, so a handle of the wrong Java type
+			// throws InvalidCastException before this wrapper takes ownership of it.
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.galvorio.hms.ads.kx"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			// The zero check and reset make a second Dispose a no-op instead of deleting the same
+			// global reference twice.
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IKxInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			// GetObjectClass yields a local reference that is only valid in the current JNI frame.
+			// It is promoted to a global reference for the wrapper's lifetime, and the local one
+			// is freed at once so repeated construction does not fill the local reference table.
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		static Delegate cb_Code_Ljava_lang_Integer_;
+#pragma warning disable 0169
+		static Delegate GetCode_Ljava_lang_Integer_Handler ()
+		{
+			// Created once and held in a static field so the delegate stays alive while Java holds
+			// the native function pointer made from it.
+			if (cb_Code_Ljava_lang_Integer_ == null)
+				cb_Code_Ljava_lang_Integer_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_Code_Ljava_lang_Integer_);
+			return cb_Code_Ljava_lang_Integer_;
+		}
+
+		/// <summary>
+		/// Entry point when Java calls Code on an object whose implementation is managed.
+		/// </summary>
+		static void n_Code_Ljava_lang_Integer_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			// DoNotTransfer because the incoming references belong to the caller's JNI frame. The
+			// null-forgiving operator assumes Java never invokes this without a receiver.
+			global::Com.Galvorio.Hms.Ads.IKx __this = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IKx> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			// The parameter is a boxed Integer, so Java may pass null, and null is forwarded
+			// unchanged.
+			global::Java.Lang.Integer? p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Integer> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Code (p0);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_Code_Ljava_lang_Integer_;
+		public unsafe void Code (global::Java.Lang.Integer p0)
+		{
+			// The method ID is looked up lazily against the runtime class on first call and then
+			// cached per instance.
+			if (id_Code_Ljava_lang_Integer_ == IntPtr.Zero)
+				id_Code_Ljava_lang_Integer_ = JNIEnv.GetMethodID (class_ref, "Code", "(Ljava/lang/Integer;)V");
+			// One JValue per Java parameter. The count and order must match the signature string
+			// passed to GetMethodID.
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_Code_Ljava_lang_Integer_, __args);
+		}
+
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']"
+	[Register ("com/galvorio/hms/ads/m", DoNotGenerateAcw=true)]
+	internal partial interface IM : IJavaObject {
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=0]"
+		[Register ("Code", "()Z", "GetCodeHandler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
+		bool Code ();
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='com.galvorio.hms.ads.AdListener']]"
+		[Register ("Code", "(Lcom/galvorio/hms/ads/AdListener;)V", "GetCode_Lcom_galvorio_hms_ads_AdListener_Handler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
+		void Code (global::Com.Galvorio.Hms.Ads.AdListener p0);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='com.galvorio.hms.ads.AdParam']]"
+		[Register ("Code", "(Lcom/galvorio/hms/ads/AdParam;)V", "GetCode_Lcom_galvorio_hms_ads_AdParam_Handler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
+		void Code (global::Com.Galvorio.Hms.Ads.AdParam p0);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=2 and parameter[1][@type='com.galvorio.hms.ads.AdParam'] and parameter[2][@type='int']]"
+		[Register ("Code", "(Lcom/galvorio/hms/ads/AdParam;I)V", "GetCode_Lcom_galvorio_hms_ads_AdParam_IHandler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
+		void Code (global::Com.Galvorio.Hms.Ads.AdParam p0, int p1);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='com.galvorio.hms.ads.nativead.NativeAd.NativeAdLoadedListener']]"
+		[Register ("Code", "(Lcom/galvorio/hms/ads/nativead/NativeAd$NativeAdLoadedListener;)V", "GetCode_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_Handler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
+		void Code (global::Com.Galvorio.Hms.Ads.Nativead.NativeAd.INativeAdLoadedListener p0);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='com.galvorio.hms.ads.nativead.NativeAdConfiguration']]"
+		[Register ("Code", "(Lcom/galvorio/hms/ads/nativead/NativeAdConfiguration;)V", "GetCode_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_Handler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
+		void Code (global::Com.Galvorio.Hms.Ads.Nativead.NativeAdConfiguration p0);
+
+	}
+
+	/// <summary>
+	/// Managed wrapper for a Java object implementing com/galvorio/hms/ads/m. Construction,
+	/// validation, disposal and per-instance method ID caching follow the same rules as IKxInvoker.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/galvorio/hms/ads/m", DoNotGenerateAcw=true)]
+	internal class IMInvoker : global::Java.Lang.Object, global::Com.Galvorio.Hms.Ads.IM {
+		/// <summary>
+		/// Must match the Register attribute on this class, like the IKxInvoker members above.
+		/// </summary>
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/galvorio/hms/ads/m", typeof (IMInvoker));
+
+		static IntPtr java_class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		public static new global::Com.Galvorio.Hms.Ads.IM GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IM> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.galvorio.hms.ads.m"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		/// <summary>
+		/// Validate runs first, and the runtime class is kept as a global reference that Dispose
+		/// releases.
+		/// </summary>
+		public IMInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		static Delegate cb_Code;
+#pragma warning disable 0169
+		/// <summary>
+		/// Bound by name from the Register attribute on IM.Code(). The JNI signature ()Z means no
+		/// arguments and a boolean result.
+		/// </summary>
+		static Delegate GetCodeHandler ()
+		{
+			if (cb_Code == null)
+				cb_Code = JNINativeWrapper.CreateDelegate ((_JniMarshal_PP_Z) n_Code);
+			return cb_Code;
+		}
+
+		/// <summary>
+		/// Java's boolean result is returned directly as a C# bool.
+		/// </summary>
+		static bool n_Code (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Com.Galvorio.Hms.Ads.IM __this = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IM> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			return __this.Code ();
+		}
+#pragma warning restore 0169
+
+		IntPtr id_Code;
+		public bool Code ()
+		{
+			if (id_Code == IntPtr.Zero)
+				id_Code = JNIEnv.GetMethodID (class_ref, "Code", "()Z");
+			// The "()Z" signature must stay in step with the one on IM.Code(), or GetMethodID
+			// finds nothing.
+			return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_Code);
+		}
+
+		static Delegate cb_Code_Lcom_galvorio_hms_ads_AdListener_;
+#pragma warning disable 0169
+		static Delegate GetCode_Lcom_galvorio_hms_ads_AdListener_Handler ()
+		{
+			if (cb_Code_Lcom_galvorio_hms_ads_AdListener_ == null)
+				cb_Code_Lcom_galvorio_hms_ads_AdListener_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_Code_Lcom_galvorio_hms_ads_AdListener_);
+			return cb_Code_Lcom_galvorio_hms_ads_AdListener_;
+		}
+
+		static void n_Code_Lcom_galvorio_hms_ads_AdListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Com.Galvorio.Hms.Ads.IM __this = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IM> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			// A null listener from Java arrives here as null and is passed through as is.
+			global::Com.Galvorio.Hms.Ads.AdListener? p0 = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.AdListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Code (p0);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_Code_Lcom_galvorio_hms_ads_AdListener_;
+		public unsafe void Code (global::Com.Galvorio.Hms.Ads.AdListener p0)
+		{
+			if (id_Code_Lcom_galvorio_hms_ads_AdListener_ == IntPtr.Zero)
+				id_Code_Lcom_galvorio_hms_ads_AdListener_ = JNIEnv.GetMethodID (class_ref, "Code", "(Lcom/galvorio/hms/ads/AdListener;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_Code_Lcom_galvorio_hms_ads_AdListener_, __args);
+		}
+
+		static Delegate cb_Code_Lcom_galvorio_hms_ads_AdParam_;
+#pragma warning disable 0169
+		static Delegate GetCode_Lcom_galvorio_hms_ads_AdParam_Handler ()
+		{
+			if (cb_Code_Lcom_galvorio_hms_ads_AdParam_ == null)
+				cb_Code_Lcom_galvorio_hms_ads_AdParam_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_Code_Lcom_galvorio_hms_ads_AdParam_);
+			return cb_Code_Lcom_galvorio_hms_ads_AdParam_;
+		}
+
+		static void n_Code_Lcom_galvorio_hms_ads_AdParam_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Com.Galvorio.Hms.Ads.IM __this = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IM> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			// A null AdParam is passed through as null.
+			global::Com.Galvorio.Hms.Ads.AdParam? p0 = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.AdParam> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Code (p0);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_Code_Lcom_galvorio_hms_ads_AdParam_;
+		public unsafe void Code (global::Com.Galvorio.Hms.Ads.AdParam p0)
+		{
+			if (id_Code_Lcom_galvorio_hms_ads_AdParam_ == IntPtr.Zero)
+				id_Code_Lcom_galvorio_hms_ads_AdParam_ = JNIEnv.GetMethodID (class_ref, "Code", "(Lcom/galvorio/hms/ads/AdParam;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_Code_Lcom_galvorio_hms_ads_AdParam_, __args);
+		}
+
+		/// <summary>
+		/// This overload adds an int parameter, so it uses the PPLI marshal shape, which passes the
+		/// int by value.
+		/// </summary>
+		static Delegate cb_Code_Lcom_galvorio_hms_ads_AdParam_I;
+#pragma warning disable 0169
+		static Delegate GetCode_Lcom_galvorio_hms_ads_AdParam_IHandler ()
+		{
+			if (cb_Code_Lcom_galvorio_hms_ads_AdParam_I == null)
+				cb_Code_Lcom_galvorio_hms_ads_AdParam_I = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPLI_V) n_Code_Lcom_galvorio_hms_ads_AdParam_I);
+			return cb_Code_Lcom_galvorio_hms_ads_AdParam_I;
+		}
+
+		/// <summary>
+		/// The int arrives as a plain value with no handle or ownership to manage. Only the AdParam
+		/// reference needs wrapping.
+		/// </summary>
+		static void n_Code_Lcom_galvorio_hms_ads_AdParam_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
+		{
+			global::Com.Galvorio.Hms.Ads.IM __this = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IM> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Galvorio.Hms.Ads.AdParam? p0 = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.AdParam> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Code (p0, p1);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_Code_Lcom_galvorio_hms_ads_AdParam_I;
+		public unsafe void Code (global::Com.Galvorio.Hms.Ads.AdParam p0, int p1)
+		{
+			if (id_Code_Lcom_galvorio_hms_ads_AdParam_I == IntPtr.Zero)
+				id_Code_Lcom_galvorio_hms_ads_AdParam_I = JNIEnv.GetMethodID (class_ref, "Code", "(Lcom/galvorio/hms/ads/AdParam;I)V");
+			// Two slots in signature order: the AdParam reference first, then the int.
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_Code_Lcom_galvorio_hms_ads_AdParam_I, __args);
+		}
+
+		static Delegate cb_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_;
+#pragma warning disable 0169
+		static Delegate GetCode_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_Handler ()
+		{
+			if (cb_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_ == null)
+				cb_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_);
+			return cb_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_;
+		}
+
+		static void n_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Com.Galvorio.Hms.Ads.IM __this = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IM> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			// A null loaded-ad listener from Java is forwarded as null.
+			global::Com.Galvorio.Hms.Ads.Nativead.NativeAd.INativeAdLoadedListener? p0 = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.Nativead.NativeAd.INativeAdLoadedListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Code (p0);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_;
+		public unsafe void Code (global::Com.Galvorio.Hms.Ads.Nativead.NativeAd.INativeAdLoadedListener p0)
+		{
+			if (id_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_ == IntPtr.Zero)
+				id_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_ = JNIEnv.GetMethodID (class_ref, "Code", "(Lcom/galvorio/hms/ads/nativead/NativeAd$NativeAdLoadedListener;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_Code_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_, __args);
+		}
+
+		static Delegate cb_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_;
+#pragma warning disable 0169
+		static Delegate GetCode_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_Handler ()
+		{
+			if (cb_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_ == null)
+				cb_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_);
+			return cb_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_;
+		}
+
+		static void n_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Com.Galvorio.Hms.Ads.IM __this = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.IM> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			// A null configuration from Java is forwarded as null.
+			global::Com.Galvorio.Hms.Ads.Nativead.NativeAdConfiguration? p0 = global::Java.Lang.Object.GetObject<global::Com.Galvorio.Hms.Ads.Nativead.NativeAdConfiguration> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Code (p0);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_;
+		public unsafe void Code (global::Com.Galvorio.Hms.Ads.Nativead.NativeAdConfiguration p0)
+		{
+			if (id_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_ == IntPtr.Zero)
+				id_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_ = JNIEnv.GetMethodID (class_ref, "Code", "(Lcom/galvorio/hms/ads/nativead/NativeAdConfiguration;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_Code_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_, __args);
+		}
+
+	}
+}
