@@ -25,7 +25,7 @@ namespace MusicDuello.Views
             {
                 // The banner kind decides between the Google and the HMS ad view. Any value other
                 // than Google gets the HMS view.
-                if (Common.Global.TipoBanner == Common.Global.TipoBannerEnum.Google)
+                if (Common.Global.TipoBanner == Common.Global.TipoBannerEnum.GoogleServices)
                 {
                     ad1 = new UserControls.CustomAdGMSView();
                 }

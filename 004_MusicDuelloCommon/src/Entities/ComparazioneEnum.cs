@@ -23,13 +23,19 @@ namespace MusicDuello.Common.Entities
     public enum ModalitaGiocoEnum
     {
         RiconoscimentoVocale=0,
-        Riconoscimento4Canzoni
+        Riconoscimento4Canzoni,
+        Normale,
+        PerGenereMusicale,
+        PerGenereMusicaleVoce
     }
 
     public enum TipiDuelloEnum
     {
         Privato=0,
-        Pubblico
+        Pubblico,
+        PrivatoTraUtenti,
+        PartitaOnLine,
+        LocalRobot
     }
 
     public enum Caratteristiche
@@ -41,6 +47,12 @@ namespace MusicDuello.Common.Entities
         VittoriaDuello,
         SconfittaDuello,
         PartitaPrivata,
-        ControlliVari
+        ControlliVari,
+        Araldo,
+        AccessiApp,
+        PartiteGiocate,
+        DuelloPrivato,
+        DuelloUnoVsUno,
+        DuelloUnoVsUnoPareggiato
     }
 }
