@@ -13,7 +13,7 @@ namespace MusicDuello.Music.Tests
         static MusicServiceTests()
         {
             Environment.SetEnvironmentVariable("MUSICCATALOG_PREVIEWS",
-                Path.Combine(Path.GetTempPath(), "musicduello-tests-" + Guid.NewGuid().ToString("N")));
+                Path.Combine(Path.GetTempPath(), "musicduello-music-tests"));
         }
 
         readonly MusicService _service = new MusicService();
