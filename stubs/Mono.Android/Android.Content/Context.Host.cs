@@ -8,7 +8,7 @@ using Android.Content.Res;
 
 namespace Android.Content {
 
-	public abstract partial class Context {
+	public abstract partial class Context : Java.Lang.Object {
 		public const string NotificationService = "notification";
 		public const string AlarmService = "alarm";
 

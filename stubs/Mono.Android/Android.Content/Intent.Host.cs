@@ -5,7 +5,7 @@ using Android.OS;
 
 namespace Android.Content {
 
-	public partial class Intent {
+	public partial class Intent : Java.Lang.Object {
 		public Intent () { }
 
 		public Intent (string action) => Action = action;

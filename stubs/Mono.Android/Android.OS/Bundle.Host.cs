@@ -3,7 +3,7 @@
 using System.Collections.Generic;
 
 namespace Android.OS {
-	public sealed partial class Bundle {
+	public sealed partial class Bundle : Java.Lang.Object {
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 
 		public Bundle () { }
@@ -23,5 +23,5 @@ namespace Android.OS {
 		public bool ContainsKey (string key) => values.ContainsKey (key);
 	}
 
-	public partial interface IBinder { }
+	public partial interface IBinder : Android.Runtime.IJavaObject { }
 }

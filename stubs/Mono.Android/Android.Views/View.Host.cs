@@ -8,7 +8,7 @@ using Android.Graphics;
 
 namespace Android.Views {
 
-	public partial class View {
+	public partial class View : Java.Lang.Object {
 		Context context;
 
 		public View (Context context) => this.context = context;
@@ -57,7 +57,7 @@ namespace Android.Views {
 		internal virtual View Find (int id) => Id == id ? this : null;
 	}
 
-	public abstract partial class ViewGroup {
+	public abstract partial class ViewGroup : View {
 		readonly List<View> children = new List<View> ();
 
 		protected ViewGroup (Context context) : base (context) { }
@@ -100,11 +100,11 @@ namespace Android.Views {
 namespace Android.Widget {
 	using Android.Views;
 
-	public partial class FrameLayout {
+	public partial class FrameLayout : ViewGroup {
 		public FrameLayout (Context context) : base (context) { }
 	}
 
-	public partial class RelativeLayout {
+	public partial class RelativeLayout : ViewGroup {
 		public RelativeLayout (Context context) : base (context) { }
 	}
 }
