@@ -10,6 +10,7 @@ using MusicDuello.Common.Entities;
 using Plugin.Settings;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;
+using PermissionStatus = Plugin.Permissions.Abstractions.PermissionStatus;
 
 namespace MusicDuello.ViewModels
 {
