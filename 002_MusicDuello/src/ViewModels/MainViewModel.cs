@@ -769,7 +769,7 @@ namespace MusicDuello.ViewModels
             NotifyPropertyChanged("NotAccessoFacebookBool");
 
             NotifyPropertyChanged("PlayerName");
-            Task updDevInfo = new Task
+            Task updDevInfo = Task.Run
             (
                 async () =>
                 {
