@@ -10,6 +10,7 @@ using MusicDuello.Common.Entities;
 using Plugin.Settings;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;
+using PermissionStatus = Plugin.Permissions.Abstractions.PermissionStatus;
 
 namespace MusicDuello.ViewModels
 {
@@ -768,7 +769,7 @@ namespace MusicDuello.ViewModels
             NotifyPropertyChanged("NotAccessoFacebookBool");
 
             NotifyPropertyChanged("PlayerName");
-            Task updDevInfo = new Task
+            Task updDevInfo = Task.Run
             (
                 async () =>
                 {
