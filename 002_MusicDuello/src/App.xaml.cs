@@ -9,7 +9,6 @@ using MusicDuello.Entities;
 using MusicDuello.Common.Entities;
 using MusicDuello.Common.Services;
 using MusicDuello.ResX;
-using MusicDuello.Common.Services.Classes;
 using MusicDuello.ViewModels;
 using Plugin.Settings;
 using MusicDuello.Logica;

@@ -2,7 +2,6 @@ using MusicDuello.Common;
 using MusicDuello.Common.Entities;
 using MusicDuello.Common.Services;
 using MusicDuello.ResX;
-using MusicDuello.Services;
 using MusicDuello.Views;
 using Plugin.Settings;
 using System;

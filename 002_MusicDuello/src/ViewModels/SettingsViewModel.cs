@@ -1,8 +1,5 @@
 using MusicDuello.Common;
 using MusicDuello.Common.Entities;
-using MusicDuello.Common.Enums;
-using MusicDuello.Common.Request;
-using MusicDuello.Common.Response;
 using MusicDuello.ResX;
 using MusicDuello.Views;
 using System;
