@@ -18,6 +18,11 @@ namespace MusicDuello.Entities
         public bool Raggiunto { get; set; }
 
         /// <summary>
+        /// Punti della classifica duello dati da ogni obiettivo raggiunto.
+        /// </summary>
+        public int Punti => 200;
+
+        /// <summary>
         /// Regola: true quando la partita o l'evento descritto raggiunge l'obiettivo.
         /// </summary>
         public Func<DatiObiettivo, bool> Regola { get; set; }

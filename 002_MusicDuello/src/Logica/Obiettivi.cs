@@ -70,12 +70,14 @@ namespace MusicDuello.Logica
         }
 
         /// <summary>
-        /// Checks the objectives not yet reached against an event; the new ones are saved, shown
-        /// and, for Facebook players, sent to the cloud. Returns how many were reached now.
+        /// Checks the objectives not yet reached against an event; each new one adds its ranking
+        /// points, and they are saved, shown and, for Facebook players, sent to the cloud. Returns how many were reached now.
         /// </summary>
         public int ControllaObiettivoPartita(Caratteristiche caratteristica, int valore, int tracceIndovinate = 0, CodiceDescr genere = null,
             int partiteConsecutive = 0, int partiteConsecutiveVinte = 0, int punteggio = 0)
         {
+            if (Global.UserInfo == null)
+                return 0;
             var dati = new DatiObiettivo()
             {
                 Evento = caratteristica,
@@ -109,7 +111,9 @@ namespace MusicDuello.Logica
 
             if (nuovi.Count > 0)
             {
+                Global.UserInfo.PuntiClassifica += nuovi.Sum(o => o.Punti);
                 SalvaObiettivi();
+                CrossSettings.Current.AddOrUpdateValue("punticlassifica" + Global.AnnoAttuale.ToString(), Global.UserInfo.PuntiClassifica);
                 foreach (var obiettivo in nuovi)
                     Avviso(AppResources.obb_obbiettivosbloccato + " " + obiettivo.Titolo);
                 if (Global.UserInfo.FacebookLogin && Global.CloudService != null)

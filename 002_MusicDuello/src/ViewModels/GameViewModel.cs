@@ -66,9 +66,9 @@ namespace MusicDuello.ViewModels
         private bool _nextTrackIsVisible;
         private bool _sceltaMultiplaListIsVisible;
         private bool _sceltaMultiplaListEnabled;
-        private bool _riconosciIsVisible;
+        private bool _riconoscimentoVocaleIsVisible;
         private bool _riconoscimentoInCorso;
-        private bool _cinquantaEnabled;
+        private bool _cinquantaIsVisible;
         private bool _smileFeliceIsVisible;
         private bool _smileTristeIsVisible;
         private bool _risposteIsVisible;
@@ -76,7 +76,7 @@ namespace MusicDuello.ViewModels
         private bool _problemiDiReteIsVisible;
         private bool _bonusIsVisible;
         private bool _bonus200IsVisible;
-        private bool[] _sceltaMultiplaVisibile = { true, true, true, true };
+        private bool _timerIsVisible;
         #endregion
 
         public GameViewModel() : base()
@@ -232,7 +232,7 @@ namespace MusicDuello.ViewModels
             _trackConsecutive = 0;
             _bonus200 = false;
             _cinquantaUsato = false;
-            CinquantaEnabled = false;
+            CinquantaIsVisible = false;
             DettaglioPartitaList = new List<DettaglioPartita>();
             RisultatoGiocoIsVisible = false;
             ProblemiDiReteIsVisible = false;
@@ -296,13 +296,12 @@ namespace MusicDuello.ViewModels
             _verificaEffettuata = false;
             _cinquantaTurno = false;
             _scelteEliminate = new List<int>();
-            AggiornaVisibilitaScelte();
             BusyIndicator = true;
             LoadingMusicIsVisible = true;
             SceltaMultiplaListIsVisible = false;
             SceltaMultiplaListEnabled = false;
-            RiconosciIsVisible = false;
-            CinquantaEnabled = false;
+            RiconoscimentoVocaleIsVisible = false;
+            CinquantaIsVisible = false;
             TotalTimerMusic = 0;
             TestoRiconosciuto = "";
             TestoCorretto = "";
@@ -450,15 +449,16 @@ namespace MusicDuello.ViewModels
             elapsedSpanMusic = TimeSpan.Zero;
             if (ModalitaVoce)
             {
-                RiconosciIsVisible = true;
+                RiconoscimentoVocaleIsVisible = true;
             }
             else
             {
                 SceltaMultiplaListEnabled = true;
                 SceltaMultiplaListIsVisible = true;
-                CinquantaEnabled = !_cinquantaUsato;
+                CinquantaIsVisible = !_cinquantaUsato;
             }
             _musicService.PlayAudio();
+            TimerIsVisible = true;
             _timerMusic.Stop();
             _timerMusic.Start(0, 200);
         }
@@ -599,8 +599,8 @@ namespace MusicDuello.ViewModels
         {
             var corretta = _sceltaMultiplaList.ElementAt(_tracciaCorretta);
             SceltaMultiplaListEnabled = false;
-            RiconosciIsVisible = false;
-            CinquantaEnabled = false;
+            RiconoscimentoVocaleIsVisible = false;
+            CinquantaIsVisible = false;
             if (indovinata)
             {
                 if (Global.SuoniAttivi)
@@ -678,16 +678,17 @@ namespace MusicDuello.ViewModels
                 return;
             _cinquantaUsato = true;
             _cinquantaTurno = true;
-            CinquantaEnabled = false;
+            CinquantaIsVisible = false;
             var sbagliate = Enumerable.Range(0, _sceltaMultiplaList.Count)
                 .Where(i => _sceltaMultiplaList[i].TrackName.ToLower().Trim() != _sceltaMultiplaList[_tracciaCorretta].TrackName.ToLower().Trim())
                 .OrderBy(i => rand.Next()).Take(2).ToList();
             _scelteEliminate = sbagliate;
-            AggiornaVisibilitaScelte();
+            NotificaScelte();
         }
 
         public void StopTrack()
         {
+            TimerIsVisible = false;
             if (_musicService != null)
                 _musicService.StopAudio();
             if (_timerMusic != null)
@@ -774,7 +775,7 @@ namespace MusicDuello.ViewModels
         public void VisualizzaTabelloneFineGioco()
         {
             SceltaMultiplaListIsVisible = false;
-            RiconosciIsVisible = false;
+            RiconoscimentoVocaleIsVisible = false;
             NextTrackIsVisible = false;
             RisultatoGiocoIsVisible = true;
             NotifyPropertyChanged("TuoRisultato");
@@ -927,7 +928,7 @@ namespace MusicDuello.ViewModels
             BusyIndicator = false;
             LoadingMusicIsVisible = false;
             SceltaMultiplaListIsVisible = false;
-            RiconosciIsVisible = false;
+            RiconoscimentoVocaleIsVisible = false;
             NextTrackIsVisible = false;
             StartGameIsVisible = false;
             ProblemiDiReteIsVisible = true;
@@ -974,9 +975,9 @@ namespace MusicDuello.ViewModels
             PulisciSmile();
             SceltaMultiplaListEnabled = false;
             SceltaMultiplaListIsVisible = false;
-            RiconosciIsVisible = false;
+            RiconoscimentoVocaleIsVisible = false;
             NextTrackIsVisible = false;
-            CinquantaEnabled = false;
+            CinquantaIsVisible = false;
             ProblemiDiReteIsVisible = false;
             LoadingMusicIsVisible = false;
             BusyIndicator = false;
@@ -999,26 +1000,12 @@ namespace MusicDuello.ViewModels
         public TracceSfidaItem SceltaMultiplaList2 { get { return SceltaMultipla(2); } }
         public TracceSfidaItem SceltaMultiplaList3 { get { return SceltaMultipla(3); } }
 
+        /// <summary>
+        /// Null for a slot that is empty or removed by the 50/50, so its view shows nothing.
+        /// </summary>
         private TracceSfidaItem SceltaMultipla(int indice)
         {
-            return indice < _sceltaMultiplaList.Count ? _sceltaMultiplaList[indice] : null;
-        }
-
-        /// <summary>
-        /// False for the two titles removed by the 50/50.
-        /// </summary>
-        public bool SceltaMultipla0IsVisible { get { return _sceltaMultiplaVisibile[0]; } }
-        public bool SceltaMultipla1IsVisible { get { return _sceltaMultiplaVisibile[1]; } }
-        public bool SceltaMultipla2IsVisible { get { return _sceltaMultiplaVisibile[2]; } }
-        public bool SceltaMultipla3IsVisible { get { return _sceltaMultiplaVisibile[3]; } }
-
-        private void AggiornaVisibilitaScelte()
-        {
-            for (int i = 0; i < _sceltaMultiplaVisibile.Length; i++)
-            {
-                _sceltaMultiplaVisibile[i] = !_scelteEliminate.Contains(i);
-                NotifyPropertyChanged("SceltaMultipla" + i.ToString() + "IsVisible");
-            }
+            return indice < _sceltaMultiplaList.Count && !_scelteEliminate.Contains(indice) ? _sceltaMultiplaList[indice] : null;
         }
 
         private void NotificaScelte()
@@ -1055,8 +1042,23 @@ namespace MusicDuello.ViewModels
             {
                 _progrTraccia = value;
                 NotifyPropertyChanged("ProgrTraccia");
+                NotifyPropertyChanged("TracciaCorrente");
                 NotifyPropertyChanged("TuoRisultato");
             }
+        }
+
+        /// <summary>
+        /// "Traccia 3 di 10".
+        /// </summary>
+        public string TracciaCorrente
+        {
+            get { return AppResources.traccia + " " + _progrTraccia.ToString() + " " + AppResources.di + " " + NumTracceDaRiconoscere.ToString(); }
+        }
+
+        public bool TimerIsVisible
+        {
+            get { return _timerIsVisible; }
+            set { _timerIsVisible = value; NotifyPropertyChanged("TimerIsVisible"); }
         }
 
         public int TracceIndovinate
@@ -1076,8 +1078,7 @@ namespace MusicDuello.ViewModels
         {
             get
             {
-                return AppResources.traccia + " " + _progrTraccia.ToString() + " " + AppResources.di + " " + NumTracceDaRiconoscere.ToString()
-                       + "   " + AppResources.score + " " + _punteggio.ToString();
+                return TracciaCorrente + "   " + AppResources.score + " " + _punteggio.ToString();
             }
         }
 
@@ -1167,10 +1168,10 @@ namespace MusicDuello.ViewModels
             set { _sceltaMultiplaListEnabled = value; NotifyPropertyChanged("SceltaMultiplaListEnabled"); }
         }
 
-        public bool RiconosciIsVisible
+        public bool RiconoscimentoVocaleIsVisible
         {
-            get { return _riconosciIsVisible; }
-            set { _riconosciIsVisible = value; NotifyPropertyChanged("RiconosciIsVisible"); }
+            get { return _riconoscimentoVocaleIsVisible; }
+            set { _riconoscimentoVocaleIsVisible = value; NotifyPropertyChanged("RiconoscimentoVocaleIsVisible"); }
         }
 
         public bool RiconoscimentoInCorso
@@ -1179,10 +1180,10 @@ namespace MusicDuello.ViewModels
             set { _riconoscimentoInCorso = value; NotifyPropertyChanged("RiconoscimentoInCorso"); }
         }
 
-        public bool CinquantaEnabled
+        public bool CinquantaIsVisible
         {
-            get { return _cinquantaEnabled; }
-            set { _cinquantaEnabled = value; NotifyPropertyChanged("CinquantaEnabled"); }
+            get { return _cinquantaIsVisible; }
+            set { _cinquantaIsVisible = value; NotifyPropertyChanged("CinquantaIsVisible"); }
         }
 
         public bool SmileFeliceIsVisible
