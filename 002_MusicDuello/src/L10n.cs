@@ -44,7 +44,7 @@ namespace MusicDuello
             Thread.CurrentThread.CurrentUICulture = ci;
             CultureInfo.DefaultThreadCurrentCulture = ci;
             CultureInfo.DefaultThreadCurrentUICulture = ci;
-            Global.TwoLetterLanguage = ci.TwoLetterISOLanguageName;
+            Global.TwoLetterLanguage = ci.TwoLetterISOLanguageName == "it" ? "it" : "en";
         }
     }
 }

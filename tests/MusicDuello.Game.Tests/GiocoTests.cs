@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using MusicDuello.Common;
+using MusicDuello.Common.Entities;
+using MusicDuello.ViewModels;
+using MusicDuello.Views;
+using Plugin.Settings;
+using Xunit;
+
+namespace MusicDuello.Game.Tests
+{
+    public class GiocoTests
+    {
+        public GiocoTests()
+        {
+            Ambiente.Prepara();
+        }
+
+        [Fact]
+        public async Task PartitaSingola_RispostaGiustaPuntiSbagliataNo_FineConPunteggioSalvato()
+        {
+            var gioco = new GameViewModel();
+            gioco.ImpostaGioco(TipoGiocoEnum.PerGenere, Global.Generi[0], null);
+            await gioco.InizializzaGame();
+            Assert.True(gioco.StartGameIsVisible);
+
+            await gioco.NuovaPartita();
+            Assert.True(gioco.SceltaMultiplaListIsVisible);
+            Assert.Equal(4, gioco.SceltaMultiplaList.Select(s => s.TrackName).Distinct().Count());
+            int sbagliata = (gioco.TracciaCorretta + 1) % 4;
+            await gioco.VerificaSceltaMultipla(sbagliata);
+            Assert.Equal(0, gioco.Punteggio);
+            Assert.True(gioco.SmileTristeIsVisible);
+            Assert.Equal(gioco.SceltaMultiplaList[gioco.TracciaCorretta].FullName, gioco.TestoCorretto);
+            // A second answer to the same turn is ignored.
+            await gioco.VerificaSceltaMultipla(gioco.TracciaCorretta);
+            Assert.Equal(0, gioco.Punteggio);
+
+            await gioco.NextTrack(0);
+            await gioco.VerificaSceltaMultipla(gioco.TracciaCorretta);
+            Assert.InRange(gioco.Punteggio, 2000, 12000);
+            Assert.Equal(1, gioco.TracceIndovinate);
+
+            // The last turn closes the game: board, cloud board, match detail.
+            Assert.True(gioco.RisultatoGiocoIsVisible);
+            Assert.Equal(new[] { "modscelta_pop=" + gioco.Punteggio }, Ambiente.Cloud.Punteggi);
+            Assert.Equal(new[] { false, true }, gioco.DettaglioPartitaList.Select(d => d.TracciaIndovinata));
+        }
+
+        [Fact]
+        public void Punteggio_PiuVeloceValeDiPiu_CinquantaDimezza()
+        {
+            Assert.Equal(8750, GameViewModel.PuntiRisposta(TimeSpan.FromMilliseconds(3250), false));
+            Assert.Equal(4375, GameViewModel.PuntiRisposta(TimeSpan.FromMilliseconds(3250), true));
+            Assert.Equal(2000, GameViewModel.PuntiRisposta(TimeSpan.FromSeconds(14), false));
+        }
+
+        [Fact]
+        public void RispostaVocale_TitoloSenzaAggiunteArtistaNonBasta()
+        {
+            Assert.Equal(ComparazioneEnum.BranoIndovinato, GameViewModel.ConfrontaRisposta("Sweet child o mine!", "Sweet Child O' Mine (Remastered)", "Guns N' Roses"));
+            Assert.Equal(ComparazioneEnum.ArtistaIndovinato, GameViewModel.ConfrontaRisposta("guns n roses", "Sweet Child O' Mine", "Guns N' Roses"));
+            Assert.Equal(ComparazioneEnum.Errore, GameViewModel.ConfrontaRisposta("", "Sweet Child O' Mine", "Guns N' Roses"));
+        }
+
+        [Fact]
+        public void Obiettivi_DuelloVintoSbloccaSoloLeSoglieRaggiunte_StringaUnita()
+        {
+            var obiettivi = App.ObiettiviGioco;
+            int nuovi = obiettivi.ControllaObiettivoPartita(Caratteristiche.DuelloUnoVsUno, 3, 5, null, 3, 3, 50000);
+
+            var raggiunti = obiettivi.ObiettiviList.Raggiunti.Select(o => o.Codice).ToList();
+            Assert.Equal(new[] { "rompighiaccioduello", "duellanteprovetto" }, raggiunti);
+            Assert.Equal(2, nuovi);
+            Assert.Equal(400, Global.UserInfo.PuntiClassifica);
+            Assert.Equal("rompighiaccioduello;duellanteprovetto", CrossSettings.Current.GetValueOrDefault("obiettivi", ""));
+            // Reached once only (points back to 0, so no ranking step is reached either).
+            Global.UserInfo.PuntiClassifica = 0;
+            Assert.Equal(0, obiettivi.ControllaObiettivoPartita(Caratteristiche.DuelloUnoVsUno, 3, 5, null, 3, 3, 50000));
+
+            Assert.Equal("private;cecchino;paperone", obiettivi.UnisciObiettivi("private;cecchino", "cecchino;paperone"));
+            obiettivi.CaricaObiettivi("");
+            obiettivi.CaricaObiettivi("private");
+            Assert.Equal(3, obiettivi.ContaObiettivi());
+        }
+
+        [Fact]
+        public void NomeGiocatore_VuotoCortoCaratteriParoleBloccateRifiutati()
+        {
+            var settings = new SettingsViewModel();
+            settings.View = new SettingsPage();
+            settings.Inizializza();
+
+            foreach (var nome in new[] { "", "Mario", "Mario_88", "ilfuckmaster" })
+            {
+                settings.PlayerName = nome;
+                settings.ConfermaPlayerName();
+            }
+            Assert.Empty(Ambiente.Cloud.DeviceSalvati);
+
+            settings.PlayerName = "Mario.88";
+            settings.ConfermaPlayerName();
+            Assert.Equal("Mario.88", Assert.Single(Ambiente.Cloud.DeviceSalvati).PlayerName);
+            Assert.Equal("Mario.88", CrossSettings.Current.GetValueOrDefault("playername", ""));
+        }
+
+        [Fact]
+        public async Task ClassificaLocale_UnisceAiSalvatiEOrdinaDalMigliore()
+        {
+            var salvate = new Dictionary<string, List<PunteggioItem>>
+            {
+                { "modscelta-pop", new List<PunteggioItem> { new PunteggioItem { PlayerName = "Vecchio", Punteggio = 5000 } } }
+            };
+            Ambiente.Create.Storage.Dati["ClassificheLocali"] = salvate;
+            var classifica = new ClassificaViewModel();
+            await classifica.CaricaClassificheDaLocale();
+
+            classifica.AggiungiPunteggio("Primo", 9000, DateTime.Now, "pop", "modscelta");
+            classifica.AggiungiPunteggio("Terzo", 1000, DateTime.Now, "pop", "modscelta");
+            classifica.AggiungiPunteggio("Voce", 7000, DateTime.Now, "pop", "modvoce");
+            classifica.VisualizzaClassificheLocali();
+
+            var righe = classifica.ClassificaSingola;
+            Assert.Equal(10, righe.Count);
+            Assert.Equal(new[] { "Primo", "Vecchio", "Terzo", "<Empty>" }, righe.Take(4).Select(r => r.PlayerName));
+            Assert.Equal("1)", righe[0].Progressivo);
+            var salvato = (Dictionary<string, List<PunteggioItem>>)Ambiente.Create.Storage.Dati["ClassificheLocali"];
+            Assert.Equal(3, salvato["modscelta-pop"].Count);
+            Assert.Single(salvato["modvoce-pop"]);
+        }
+    }
+}
