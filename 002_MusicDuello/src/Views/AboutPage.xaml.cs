@@ -1,5 +1,4 @@
 using MusicDuello.Common.Services;
-using MusicDuello.Common.API;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

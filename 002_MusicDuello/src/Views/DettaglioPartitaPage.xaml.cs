@@ -1,7 +1,5 @@
-using MusicDuello.Common.Domain;
 using MusicDuello.Common.Entities;
 using MusicDuello.Common.Services;
-using MusicDuello.DependencyServices;
 using MusicDuello.UserControls;
 using MusicDuello.ViewModels;
 using System;

@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using MusicDuello.Common.API;
 using MusicDuello.Common.Entities;
 
 namespace MusicDuello.Views

@@ -6,7 +6,6 @@ using MusicDuello.Common.Entities;
 using MusicDuello.Common.Services;
 using MusicDuello.Common;
 using MusicDuello.ResX;
-using MusicDuello.Common.Helpers;
 
 namespace MusicDuello.Views
 {

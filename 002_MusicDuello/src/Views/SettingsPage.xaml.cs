@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using MusicDuello.Helpers;
 using MusicDuello.ViewModels;
 using MusicDuello.Common;
 using MusicDuello.Common.Services;
