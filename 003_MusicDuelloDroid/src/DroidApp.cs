@@ -1,6 +1,6 @@
 using Android.App;
 using Android.Content;
-using MusicDuello.Common.Global;
+using static MusicDuello.Common.Global;
 using MusicDuello.Droid.Services;
 using static MusicDuello.Droid.Services.HMSPush;
 

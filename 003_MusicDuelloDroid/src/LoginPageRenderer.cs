@@ -6,6 +6,8 @@ using System;
 using Xamarin.Forms.Platform.Android;
 using MusicDuello.Common;
 
+[assembly: ExportRenderer(typeof(MusicDuello.Views.LoginPage), typeof(MusicDuello.Droid.LoginPageRenderer))]
+
 namespace MusicDuello.Droid
 {
     /// <summary>

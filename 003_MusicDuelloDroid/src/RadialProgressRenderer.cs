@@ -5,6 +5,7 @@ using MusicDuello.Droid;
 using MusicDuello.UserControls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using Color = Android.Graphics.Color;
 
 [assembly: ExportRenderer(typeof(RadialProgress), typeof(RadialProgressRenderer))]
 namespace MusicDuello.Droid 

@@ -1,6 +1,6 @@
 using Android.OS;
 using Com.Galvorio.Hms.Ads;
-using MusicDuello.Common.Global;
+using static MusicDuello.Common.Global;
 using MusicDuello.Common.Services;
 using System;
 using Xamarin.Forms;
@@ -139,7 +139,7 @@ namespace MusicDuello.Droid.AdMob
             }
 
             // Marks that the app will come back from the ad after a click.
-            UserInfo.ResumeFromInterstitial = true;
+            Common.Global.ResumeFromInterstitial = true;
 
             Plugin.Settings.CrossSettings.Current.AddOrUpdateValue("dataultimoclick", DateTime.Now);
 

@@ -1,6 +1,6 @@
 using Android.Content;
 using Android.Gms.Ads;
-using MusicDuello.Common.Global;
+using static MusicDuello.Common.Global;
 using MusicDuello.Common.Services;
 using MusicDuello.Droid.Services;
 using System;
@@ -113,7 +113,7 @@ namespace MusicDuello.Droid.AdMob
 
             Plugin.Settings.CrossSettings.Current.AddOrUpdateValue("dataultimoclick", DateTime.Now);
 
-            UserInfo.ResumeFromInterstitial = true;
+            Common.Global.ResumeFromInterstitial = true;
         }
     }
 }

@@ -8,13 +8,13 @@ using AndroidX.Core.App;
 using MusicDuello.Droid.Services;
 using System.Linq;
 using MusicDuello.Common.Entities;
-using App = Android.App;
 using OS = Android.OS;
 using MusicDuello.Common.Services;
-using MusicDuello.Common.Global;
+using static MusicDuello.Common.Global;
 
 namespace MusicDuello.Droid.Background
 {
+    using App = Android.App;
     /// <summary>
     /// Runs as a plain object created by BackgroundService; one instance handles a single pass and
     /// its fields hold that pass's state.

@@ -9,16 +9,16 @@ using System.Threading.Tasks;
 using Parse;
 using Newtonsoft.Json;
 using System.Linq;
-using MusicDuello.Common.Global;
+using static MusicDuello.Common.Global;
 using MusicDuello.Common.Entities;
 using Xamarin.Essentials;
-using App = Android.App;
 using Plugin.Settings;
 using Android.Graphics;
 using Java.Util.Logging;
 
 namespace MusicDuello.Droid.Background
 {
+    using App = Android.App;
     /// <summary>
     /// Helpers for the background job.
     /// </summary>

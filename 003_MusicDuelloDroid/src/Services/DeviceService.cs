@@ -2,7 +2,6 @@ namespace MusicDuello.Droid.Services
 {
     using Common.Services;
     using Xamarin.Essentials;
-    using Helpers;
 
 
     /// <summary>

@@ -25,7 +25,7 @@ namespace Java.Util {
 		Locale (string tag) => this.tag = tag;
 
 		/// <summary>The machine's culture, as the device's language.</summary>
-		public static Locale Default => new Locale (System.Globalization.CultureInfo.CurrentCulture.Name.Replace ('-', '_'));
+		public static Locale Default => new Locale (System.Globalization.CultureInfo.CurrentCulture.Name == "" ? "en_US" : System.Globalization.CultureInfo.CurrentCulture.Name.Replace ('-', '_'));
 
 		public string Language => tag.Split ('_') [0];
 

@@ -9,6 +9,9 @@ using Xamarin.Forms;
 using MusicDuello.Common;
 using Plugin.Settings;
 
+[assembly: ExportRenderer(typeof(CustomAdGMSView), typeof(ElneRen.Droid.CustomAdViewRenderer))]
+[assembly: ExportRenderer(typeof(CustomAdHMSView), typeof(ElneRen.Droid.BannerAdViewRenderer))]
+
 namespace ElneRen.Droid
 {
     /// <summary>
