@@ -241,7 +241,7 @@ namespace Android.App {
 				});
 		}
 
-		internal static IEnumerable<Type> SafeTypes (Assembly a)
+		public static IEnumerable<Type> SafeTypes (Assembly a)
 		{
 			try { return a.GetTypes (); } catch (ReflectionTypeLoadException e) { return e.Types.Where (t => t != null); }
 		}
