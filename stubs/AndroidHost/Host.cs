@@ -225,7 +225,7 @@ namespace AndroidHost {
 			if (name == null && !string.IsNullOrEmpty (e.StyleId) && e.StyleId != e.GetType ().Name)
 				name = e.StyleId;
 			var text = Describe (e);
-			Action activate = Activation (e) ?? itemTap;
+			Action activate = Activation (e) ?? itemTap ?? AncestorActivation (e);
 			Action<string> type = Typing (e);
 			if (name != null || text != null) {
 				sb.Append (new string (' ', depth * 2));
@@ -301,6 +301,15 @@ namespace AndroidHost {
 			case CheckBox cb: return () => cb.IsChecked = !cb.IsChecked;
 			case RadioButton rb: return () => rb.IsChecked = true;
 			}
+			return null;
+		}
+
+		/// <summary>A tap lands on the nearest enclosing view that reacts to taps.</summary>
+		static Action AncestorActivation (Element e)
+		{
+			for (var p = e.Parent; p != null && !(p is Page); p = p.Parent)
+				if (p is View v && v.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ())
+					return Activation (v);
 			return null;
 		}
 
