@@ -142,14 +142,14 @@ namespace Xamarin.Forms.Platform.Android {
 	}
 
 	public class FormsApplicationActivity : Activity {
-		enum State { Uninitialized, OnCreate, OnStart, OnResume, OnPause, OnStop, OnRestart, OnDestroy }
-		State previous = State.Uninitialized, current = State.Uninitialized;
+		enum Step { Uninitialized, OnCreate, OnStart, OnResume, OnPause, OnStop, OnRestart, OnDestroy }
+		Step previous = Step.Uninitialized, current = Step.Uninitialized;
 		Application application;
 
 		protected override void OnCreate (Bundle savedInstanceState)
 		{
 			base.OnCreate (savedInstanceState);
-			Change (State.OnCreate);
+			Change (Step.OnCreate);
 		}
 
 		/// <summary>Shows the application's main page and ties the app's lifecycle to this activity's.</summary>
@@ -160,12 +160,12 @@ namespace Xamarin.Forms.Platform.Android {
 			new Platform (this, application);
 		}
 
-		protected override void OnStart () { base.OnStart (); Change (State.OnStart); }
-		protected override void OnResume () { base.OnResume (); Change (State.OnResume); }
-		protected override void OnPause () { base.OnPause (); Change (State.OnPause); }
-		protected override void OnStop () { base.OnStop (); Change (State.OnStop); }
-		protected override void OnRestart () { base.OnRestart (); Change (State.OnRestart); }
-		protected override void OnDestroy () { base.OnDestroy (); Change (State.OnDestroy); }
+		protected override void OnStart () { base.OnStart (); Change (Step.OnStart); }
+		protected override void OnResume () { base.OnResume (); Change (Step.OnResume); }
+		protected override void OnPause () { base.OnPause (); Change (Step.OnPause); }
+		protected override void OnStop () { base.OnStop (); Change (Step.OnStop); }
+		protected override void OnRestart () { base.OnRestart (); Change (Step.OnRestart); }
+		protected override void OnDestroy () { base.OnDestroy (); Change (Step.OnDestroy); }
 
 		public override void OnBackPressed ()
 		{
@@ -174,17 +174,17 @@ namespace Xamarin.Forms.Platform.Android {
 			base.OnBackPressed ();
 		}
 
-		void Change (State state)
+		void Change (Step state)
 		{
 			previous = current;
 			current = state;
 			if (application == null)
 				return;
-			if (previous == State.OnCreate && current == State.OnStart)
+			if (previous == Step.OnCreate && current == Step.OnStart)
 				application.SendStart ();
-			else if (previous == State.OnRestart && current == State.OnStart)
+			else if (previous == Step.OnRestart && current == Step.OnStart)
 				application.SendResume ();
-			else if (previous == State.OnPause && current == State.OnStop)
+			else if (previous == Step.OnPause && current == Step.OnStop)
 				application.SendSleep ();
 		}
 	}
