@@ -6,7 +6,7 @@ namespace Com.Galvorio.Openalliance.AD.Views {
 	
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvorio.openalliance.ad.views']/class[@name='PPSSplashView']"
 	[global::Android.Runtime.Register ("com/galvorio/openalliance/ad/views/PPSSplashView", DoNotGenerateAcw=true)]
-	public class PPSSplashView : global::Android.Widget.RelativeLayout, global::Com.Galvorio.Hms.Ads.ILi {
+	public class PPSSplashView : global::Android.Widget.RelativeLayout, global::Com.Galvorio.Hms.Ads.IAdViewLifecycle {
 
 		/// <summary>
 		/// The JNI class name must match the Register attribute on the class. It resolves the Java

@@ -97,6 +97,7 @@ namespace Java.Lang {
 namespace Java.Lang.Annotation {
 	[Register ("java/lang/annotation/Annotation", "", "")]
 	public partial interface IAnnotation : IJavaObject {
+		Java.Lang.Class AnnotationType ();
 	}
 }
 

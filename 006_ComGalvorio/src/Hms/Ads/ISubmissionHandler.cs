@@ -11,7 +11,7 @@ namespace Com.Galvorio.Hms.Ads {
 		// The Java type parameter T does not appear in this binding. The eq argument maps to
 		// RequestParams.
 		[Register ("Code", "(Ljava/lang/String;Lcom/galvorio/hms/ads/eq;)V", "GetCode_Ljava_lang_String_Lcom_galvorio_hms_ads_eq_Handler:Com.Galvorio.Hms.Ads.IEuInvoker, XAdsBase-13.4.29.301")]
-		void Code (string p0, global::RequestParams p1);
+		void Code (string p0, global::Com.Galvorio.Hms.Ads.Eq p1);
 
 	}
 }

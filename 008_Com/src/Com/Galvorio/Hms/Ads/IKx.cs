@@ -3,17 +3,6 @@ using Android.Runtime;
 
 namespace Com.Galvorio.Hms.Ads
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='kx']"
-	[Register ("com/galvorio/hms/ads/kx", DoNotGenerateAcw=true)]
-	internal partial interface IKx : global::Com.Galvorio.Hms.Ads.IGc {
-
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='kx']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='java.lang.Integer']]"
-		[Register ("Code", "(Ljava/lang/Integer;)V", "GetCode_Ljava_lang_Integer_Handler:Com.Galvorio.Hms.Ads.IKxInvoker, XAdsNative-13.4.29.301")]
-		void Code (global::Java.Lang.Integer p0);
-
-	}
-
 	/// <summary>
 	/// Managed wrapper for a Java object that implements com/galvorio/hms/ads/kx. DoNotGenerateAcw
 	/// means no Java-side class is made for this type, so it only ever wraps existing Java
@@ -126,36 +115,6 @@ namespace Com.Galvorio.Hms.Ads
 			__args [0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_Code_Ljava_lang_Integer_, __args);
 		}
-
-	}
-
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']"
-	[Register ("com/galvorio/hms/ads/m", DoNotGenerateAcw=true)]
-	internal partial interface IM : IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=0]"
-		[Register ("Code", "()Z", "GetCodeHandler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
-		bool Code ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='com.galvorio.hms.ads.AdListener']]"
-		[Register ("Code", "(Lcom/galvorio/hms/ads/AdListener;)V", "GetCode_Lcom_galvorio_hms_ads_AdListener_Handler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
-		void Code (global::Com.Galvorio.Hms.Ads.AdListener p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='com.galvorio.hms.ads.AdParam']]"
-		[Register ("Code", "(Lcom/galvorio/hms/ads/AdParam;)V", "GetCode_Lcom_galvorio_hms_ads_AdParam_Handler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
-		void Code (global::Com.Galvorio.Hms.Ads.AdParam p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=2 and parameter[1][@type='com.galvorio.hms.ads.AdParam'] and parameter[2][@type='int']]"
-		[Register ("Code", "(Lcom/galvorio/hms/ads/AdParam;I)V", "GetCode_Lcom_galvorio_hms_ads_AdParam_IHandler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
-		void Code (global::Com.Galvorio.Hms.Ads.AdParam p0, int p1);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='com.galvorio.hms.ads.nativead.NativeAd.NativeAdLoadedListener']]"
-		[Register ("Code", "(Lcom/galvorio/hms/ads/nativead/NativeAd$NativeAdLoadedListener;)V", "GetCode_Lcom_galvorio_hms_ads_nativead_NativeAd_NativeAdLoadedListener_Handler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
-		void Code (global::Com.Galvorio.Hms.Ads.Nativead.NativeAd.INativeAdLoadedListener p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='m']/method[@name='Code' and count(parameter)=1 and parameter[1][@type='com.galvorio.hms.ads.nativead.NativeAdConfiguration']]"
-		[Register ("Code", "(Lcom/galvorio/hms/ads/nativead/NativeAdConfiguration;)V", "GetCode_Lcom_galvorio_hms_ads_nativead_NativeAdConfiguration_Handler:Com.Galvorio.Hms.Ads.IMInvoker, XAdsNative-13.4.29.301")]
-		void Code (global::Com.Galvorio.Hms.Ads.Nativead.NativeAdConfiguration p0);
 
 	}
 
