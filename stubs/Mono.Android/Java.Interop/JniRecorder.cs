@@ -34,8 +34,23 @@ namespace Java.Interop {
 			if (Signature != null)
 				sb.Append (Signature);
 			if (Arguments.Count > 0)
-				sb.Append (" [").Append (string.Join (", ", Arguments)).Append (']');
+				sb.Append (' ').Append (Format (Arguments));
 			return sb.ToString ();
+		}
+
+		static string Format (object value)
+		{
+			if (value == null)
+				return "null";
+			if (value is string s)
+				return "\"" + s + "\"";
+			if (value is System.Collections.IEnumerable items) {
+				var parts = new List<string> ();
+				foreach (var item in items)
+					parts.Add (Format (item));
+				return "[" + string.Join (", ", parts) + "]";
+			}
+			return value.ToString ();
 		}
 	}
 
