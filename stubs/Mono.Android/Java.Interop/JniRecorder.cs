@@ -57,6 +57,7 @@ namespace Java.Interop {
 	/// <summary>What the bindings asked Java for, in call order.</summary>
 	public static partial class JniRecorder {
 		static readonly List<JniCall> calls = new List<JniCall> ();
+		const int MaxCalls = 10000;
 
 		/// <summary>Raised for each call as it is recorded.</summary>
 		public static event Action<JniCall> Called;
@@ -73,7 +74,11 @@ namespace Java.Interop {
 		internal static void Record (string function, string className, string memberName, string signature, object[] arguments = null)
 		{
 			var call = new JniCall (function, className, memberName, signature, arguments);
-			lock (calls) calls.Add (call);
+			lock (calls) {
+				if (calls.Count == MaxCalls)
+					calls.RemoveRange (0, MaxCalls / 2);
+				calls.Add (call);
+			}
 			Called?.Invoke (call);
 		}
 
