@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace Java.Interop {
 
-	internal static class JniHandles {
+	internal static partial class JniHandles {
 		sealed class ClassRef { public string Name; public override string ToString () => Name; }
 		internal sealed class MethodId { public string ClassName, Name, Signature; }
 		sealed class Instance { public string ClassName; public WeakReference<Java.Lang.Object> Peer; }
@@ -74,6 +74,15 @@ namespace Java.Interop {
 					table [handle] = inst = new Instance ();
 				inst.ClassName ??= peer.JniPeerMembers?.JniPeerTypeName;
 				inst.Peer = new WeakReference<Java.Lang.Object> (peer);
+			}
+		}
+
+		/// <summary>A disposed peer lets go of its handle.</summary>
+		internal static void Unbind (IntPtr handle, Java.Lang.Object peer)
+		{
+			lock (gate) {
+				if (Peer (handle) == peer)
+					table.Remove (handle);
 			}
 		}
 

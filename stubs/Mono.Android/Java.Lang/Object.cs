@@ -47,6 +47,7 @@ namespace Java.Lang {
 
 		protected virtual void Dispose (bool disposing)
 		{
+			JniHandles.Unbind (handle, this);
 			handle = IntPtr.Zero;
 		}
 
