@@ -44,6 +44,8 @@ static class Program
 	/// <summary>The app's Context, as an activity would pass it.</summary>
 	sealed class ExampleContext : Android.Content.Context
 	{
+		public ExampleContext () : base (JNIEnv.StartCreateInstance ("android/content/ContextWrapper", "()V"), JniHandleOwnership.TransferLocalRef) { }
+
 		public override string ToString () => "context";
 	}
 }

@@ -1,7 +1,5 @@
 // Stands in for the ads SDK's Java types (package com.galvorio.hms.ads and below) that the binding
 // folders 001, 005-011 reference but do not define: plain peers with only what the folders use.
-// The ad types the app head also uses (AdListener, AdParam, BannerAdSize) are partial, so the
-// app's ad stand-ins add their members in files of their own.
 using System;
 using Android.Runtime;
 
@@ -31,15 +29,6 @@ namespace Com.Galvorio.Hms.Ads {
 
 	[Register ("com/galvorio/hms/ads/RequestOptions", DoNotGenerateAcw = true)]
 	public partial class RequestOptions : Java.Lang.Object { }
-
-	[Register ("com/galvorio/hms/ads/AdListener", DoNotGenerateAcw = true)]
-	public partial class AdListener : Java.Lang.Object { }
-
-	[Register ("com/galvorio/hms/ads/AdParam", DoNotGenerateAcw = true)]
-	public partial class AdParam : Java.Lang.Object { }
-
-	[Register ("com/galvorio/hms/ads/BannerAdSize", DoNotGenerateAcw = true)]
-	public partial class BannerAdSize : Java.Lang.Object { }
 
 	[Register ("com/galvorio/hms/ads/AdSize", DoNotGenerateAcw = true)]
 	public partial class AdSize : Java.Lang.Object { }

@@ -13,7 +13,10 @@ namespace MusicDuello.Bindings.Tests
     /// <summary>Job 15: a binding call reaches the Java member and signature its Register attribute names.</summary>
     public class BindingCallTests
     {
-        sealed class TestContext : Android.Content.Context { }
+        sealed class TestContext : Android.Content.Context
+        {
+            public TestContext () : base (JNIEnv.StartCreateInstance ("android/content/ContextWrapper", "()V"), JniHandleOwnership.TransferLocalRef) { }
+        }
 
         static JniCall Reached (Type type, MethodBase member)
         {

@@ -7,8 +7,6 @@ using Android.Runtime;
 namespace Android.Content {
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract partial class Context : Java.Lang.Object {
-		public Context () { }
-
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
