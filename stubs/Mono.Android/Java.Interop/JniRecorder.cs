@@ -34,14 +34,30 @@ namespace Java.Interop {
 			if (Signature != null)
 				sb.Append (Signature);
 			if (Arguments.Count > 0)
-				sb.Append (" [").Append (string.Join (", ", Arguments)).Append (']');
+				sb.Append (' ').Append (Format (Arguments));
 			return sb.ToString ();
+		}
+
+		static string Format (object value)
+		{
+			if (value == null)
+				return "null";
+			if (value is string s)
+				return "\"" + s + "\"";
+			if (value is System.Collections.IEnumerable items) {
+				var parts = new List<string> ();
+				foreach (var item in items)
+					parts.Add (Format (item));
+				return "[" + string.Join (", ", parts) + "]";
+			}
+			return value.ToString ();
 		}
 	}
 
 	/// <summary>What the bindings asked Java for, in call order.</summary>
 	public static partial class JniRecorder {
 		static readonly List<JniCall> calls = new List<JniCall> ();
+		const int MaxCalls = 10000;
 
 		/// <summary>Raised for each call as it is recorded.</summary>
 		public static event Action<JniCall> Called;
@@ -58,7 +74,11 @@ namespace Java.Interop {
 		internal static void Record (string function, string className, string memberName, string signature, object[] arguments = null)
 		{
 			var call = new JniCall (function, className, memberName, signature, arguments);
-			lock (calls) calls.Add (call);
+			lock (calls) {
+				if (calls.Count == MaxCalls)
+					calls.RemoveRange (0, MaxCalls / 2);
+				calls.Add (call);
+			}
 			Called?.Invoke (call);
 		}
 

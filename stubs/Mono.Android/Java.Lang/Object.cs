@@ -47,6 +47,7 @@ namespace Java.Lang {
 
 		protected virtual void Dispose (bool disposing)
 		{
+			JniHandles.Unbind (handle, this);
 			handle = IntPtr.Zero;
 		}
 
@@ -97,6 +98,7 @@ namespace Java.Lang {
 namespace Java.Lang.Annotation {
 	[Register ("java/lang/annotation/Annotation", "", "")]
 	public partial interface IAnnotation : IJavaObject {
+		Java.Lang.Class AnnotationType ();
 	}
 }
 
