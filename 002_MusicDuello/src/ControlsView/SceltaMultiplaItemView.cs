@@ -34,6 +34,15 @@ namespace MusicDuello.ControlsView
             this.GestureRecognizers.Add(tap);
         }
 
+        /// <summary>
+        /// An answer without a track (not loaded yet, or taken away by the 50/50) is hidden.
+        /// </summary>
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            IsVisible = BindingContext != null;
+        }
+
         void Item_Tapped(object sender, EventArgs e)
         {
             if (Click != null)
