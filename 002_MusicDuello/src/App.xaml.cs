@@ -328,6 +328,16 @@ namespace MusicDuello
         {
             Global.DeviceService = deviceService;
         }
+
+        /// <summary>
+        /// MainActivity names the service type: the service goes to the overload for that type.
+        /// </summary>
+        public void SetService<T>(T service)
+        {
+            if (service is ICreateService createService) SetService(createService);
+            if (service is IMediaService mediaService) SetService(mediaService);
+            if (service is IDeviceService deviceService) SetService(deviceService);
+        }
         #endregion INITIALIZATION
         protected override async void OnStart()
         {
