@@ -60,7 +60,8 @@ namespace MusicDuello.Game.Tests
         public ITimerService TimerService(string nomeTimer) => new FakeTimer();
         public IMediaService MediaService() => new FakeMedia();
         public IMusicService MusicService() => Music;
-        public ISpeechToText SpeechToText() => null;
+        public FakeSpeech Speech = new FakeSpeech();
+        public ISpeechToText SpeechToText() => Speech;
         public INativeDateTime NativeDateTime() => null;
         public ILocalStorageService LocalStorageService() => Storage;
         public INotificationService NotificationService() => null;
@@ -79,6 +80,17 @@ namespace MusicDuello.Game.Tests
         public void PlayAudio() { }
         public void StopAudio() { }
         public void ReleaseAudio() { }
+    }
+
+    /// <summary>Hears Risposta as soon as it starts listening.</summary>
+    public class FakeSpeech : ISpeechToText
+    {
+        public string Risposta = "";
+        public event EventHandler<EventArgs> RecognizeComplete;
+        public void Start() => RecognizeComplete?.Invoke(this, EventArgs.Empty);
+        public void Stop() { }
+        public bool IsRecognitionAvailable() => true;
+        public string Response() => Risposta;
     }
 
     public class FakeTimer : ITimerService

@@ -58,6 +58,23 @@ namespace MusicDuello.Game.Tests
         }
 
         [Fact]
+        public async Task PartitaVocale_TitoloDettoIndovina()
+        {
+            var gioco = new GameViewModel();
+            gioco.ImpostaGioco(TipoGiocoEnum.PerGenere, Global.Generi[1], null);
+            gioco.ModalitaGioco = ModalitaGiocoEnum.PerGenereMusicaleVoce;
+            await gioco.InizializzaGame();
+            await gioco.NuovaPartita();
+            Assert.True(gioco.RiconoscimentoVocaleIsVisible);
+            Assert.False(gioco.SceltaMultiplaListIsVisible);
+
+            Ambiente.Create.Speech.Risposta = gioco.SceltaMultiplaList[gioco.TracciaCorretta].TrackName.ToUpper() + "!";
+            gioco.RiconosciTrack();
+            Assert.InRange(gioco.Punteggio, 2000, 12000);
+            Assert.True(gioco.SmileFeliceIsVisible);
+        }
+
+        [Fact]
         public void RispostaVocale_TitoloSenzaAggiunteArtistaNonBasta()
         {
             Assert.Equal(ComparazioneEnum.BranoIndovinato, GameViewModel.ConfrontaRisposta("Sweet child o mine!", "Sweet Child O' Mine (Remastered)", "Guns N' Roses"));
