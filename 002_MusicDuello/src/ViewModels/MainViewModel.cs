@@ -487,6 +487,9 @@ namespace MusicDuello.ViewModels
                 }
 
             } while (letturaEseguita == false);
+            Global.IsDuello = Global.GlobalSettings.DuelloEnabled;
+            Global.UsaSoloDatiCloud = Global.GlobalSettings.UsaSoloDatiCloud;
+            NotifyPropertyChanged("DuelloAvailable");
 
             //leggo info device
             Global.UserInfo = await Global.CloudService.LetturaInfoDevice(Global.UserInfo.DeviceId);
