@@ -406,7 +406,7 @@ namespace MusicDuello.ViewModels
         /// </summary>
         private async void MediaService_DownloadError(object sender, EventArgs e)
         {
-            var service = (IMediaService)sender ?? _musicService;
+            var service = sender as IMediaService ?? _musicService;
             if (service != null)
             {
                 service.DownloadError -= MediaService_DownloadError;
@@ -429,7 +429,7 @@ namespace MusicDuello.ViewModels
         /// </summary>
         private void MediaService_DownloadComplete(object sender, EventArgs e)
         {
-            var service = (IMediaService)sender ?? _musicService;
+            var service = sender as IMediaService ?? _musicService;
             if (service != null)
                 service.DownloadComplete -= MediaService_DownloadComplete;
             if (service != _musicService || _guidMatch == "")
@@ -525,7 +525,7 @@ namespace MusicDuello.ViewModels
 
         private async void SpeechToText_RecognizeComplete(object sender, EventArgs e)
         {
-            var speech = (ISpeechToText)sender ?? _speechToText;
+            var speech = sender as ISpeechToText ?? _speechToText;
             speech.RecognizeComplete -= SpeechToText_RecognizeComplete;
             RiconoscimentoInCorso = false;
             if (_verificaEffettuata || _sceltaMultiplaList.Count == 0)
