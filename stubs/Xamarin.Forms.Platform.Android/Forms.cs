@@ -17,6 +17,11 @@ namespace Xamarin.Forms {
 		{
 			Context = activity;
 			FormsStandIn.FormsPlatform.Init (new LooperDispatcher (Looper.MainLooper));
+			if (!IsInitialized) {
+				// An address opens in the app that handles it (browser, mail): shown on the host's screen.
+				FormsStandIn.FormsPlatform.UriOpened += uri => global::Android.App.ActivityThread.Show ("(opens " + uri + ")");
+				FormsStandIn.FormsPlatform.QuitRequested += () => (activity as global::Android.App.Activity)?.Finish ();
+			}
 			IsInitialized = true;
 		}
 

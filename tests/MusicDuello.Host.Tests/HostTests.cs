@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Diagnostics;
 using System.Linq;
 using Xunit;
 
@@ -36,11 +37,11 @@ namespace MusicDuello.Host.Tests
         }
     }
 
-    public class StartTests : IClassFixture<AppFixture>
+    public class JobTests : IClassFixture<AppFixture>
     {
         private readonly AppFixture _app;
 
-        public StartTests(AppFixture app) { _app = app; }
+        public JobTests(AppFixture app) { _app = app; }
 
         [Fact]
         public void SplashStartsMainActivityAndTheMenuShowsItsNineTilesWithItsMusic()
@@ -59,6 +60,88 @@ namespace MusicDuello.Host.Tests
             Assert.Contains("Pop", generi);
             Assert.NotNull(MusicDuello.Common.Global.GlobalSettings);
             Assert.Contains("=== MainPage ===", _app.Host.Execute("back"));
+        }
+            [Fact]
+        public void Game_StartingAGenrePlaysAPreviewAndOffersFourTitles()
+        {
+            _app.Host.Execute("tap imgModScelta");
+            _app.Host.Execute("tap Pop");
+            var gioco = _app.Host.Execute("tap imgStartGame");
+            Assert.Contains("=== Game ===", gioco);
+            Assert.Contains("sceltaMultiplaView3", gioco);
+            Assert.Matches("♪ playing .*\\.(wav|mp3)", gioco);
+            BackToMenu();
+        }
+
+        [Fact]
+        public void FacebookLogin_SignsInThroughTheLoginPageRenderer()
+        {
+            var screen = _app.Host.Execute("tap imgFbLogin");
+            Assert.Contains("(signed in)", screen);
+            Assert.True(MusicDuello.Common.Global.UserInfo.FacebookLogin);
+            Assert.Equal(Environment.UserName, MusicDuello.Common.Global.UserInfo.PlayerName);
+            BackToMenu();
+        }
+
+        [Fact]
+        public void About_PrivacyOpensInTheBrowserAndFeedbackStartsTheMail()
+        {
+            Assert.Contains("=== AboutPage ===", _app.Host.Execute("tap imgAbout"));
+            Assert.Contains("(opens http://musicduello.example/MusicDuello_Policy.html)", _app.Host.Execute("tap btnPrivacy"));
+            Assert.Contains("(opens mailto:feedback@musicduello.example", _app.Host.Execute("tap btnFeedback"));
+            BackToMenu();
+        }
+
+        [Fact]
+        public void SleepAndResume_SetTheStatus()
+        {
+            _app.Host.Execute("sleep");
+            Assert.Equal("offline", Plugin.Settings.CrossSettings.Current.GetValueOrDefault("status", ""));
+            _app.Host.Execute("resume");
+            Assert.Equal("online", Plugin.Settings.CrossSettings.Current.GetValueOrDefault("status", ""));
+        }
+
+        [Fact]
+        public void DailyChallenge_AfterABootTheAlarmIsSetAgainAndItStartsTheBackgroundService()
+        {
+            Android.App.ActivityThread.SendBroadcast(null, new Android.Content.Intent("android.intent.action.BOOT_COMPLETED"));
+            _app.Host.Pump(200);
+            Assert.Contains(Android.App.AlarmManager.Scheduled, p => p.Intent.ComponentType == typeof(MusicDuello.Droid.Background.AlarmBroadcaster));
+            // The first alarm comes 20 seconds after it is set: the background service shows its job notification.
+            var screen = _app.Host.Execute("wait 21");
+            Assert.Contains("Notification: Music Duello - Background Job", screen);
+        }
+
+        [Fact]
+        public void Leaving_TwoBacksOnTheMenuCloseTheApp()
+        {
+            // A second app on its own: leaving ends the process, so it is not the shared one.
+            var folder = Path.Combine(_app.Folder, "leaving");
+            var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll") + "\"")
+            {
+                RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false,
+            };
+            start.Environment["HOME"] = folder;
+            start.Environment["XDG_CONFIG_HOME"] = Path.Combine(folder, ".config");
+            start.Environment["XDG_DATA_HOME"] = Path.Combine(folder, ".local", "share");
+            start.Environment["MUSICDUELLO_CLOUD_DIR"] = Path.Combine(_app.Folder, "cloud");
+            using var process = Process.Start(start);
+            process.StandardInput.WriteLine("back");
+            process.StandardInput.WriteLine("back");
+            process.StandardInput.Close();
+            process.StandardError.ReadToEndAsync();
+            var output = process.StandardOutput.ReadToEnd();
+            Assert.True(process.WaitForExit(60000));
+            Assert.Contains("Toast: ", output);
+            Assert.Contains("(the app's process has ended)", output);
+        }
+
+        /// <summary>Back until the main menu shows again.</summary>
+        private void BackToMenu()
+        {
+            for (int i = 0; i < 4 && !_app.Host.Screen.Contains("=== MainPage ==="); i++)
+                _app.Host.Execute("back");
+            Assert.Contains("=== MainPage ===", _app.Host.Screen);
         }
     }
 }
