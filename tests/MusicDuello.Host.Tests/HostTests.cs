@@ -74,6 +74,17 @@ namespace MusicDuello.Host.Tests
         }
 
         [Fact]
+        public void VoiceGame_TheWordsSaidAreTheAnswer()
+        {
+            _app.Host.Execute("tap imgModVoce");
+            _app.Host.Execute("tap Pop");
+            _app.Host.Execute("tap imgStartGame");
+            Assert.Contains("(listening: say the words)", _app.Host.Execute("tap imgGuessSong"));
+            Assert.Contains("lblTestoRiconosciuto: Label \"Una prova\"", _app.Host.Execute("say Una prova"));
+            BackToMenu();
+        }
+
+        [Fact]
         public void FacebookLogin_SignsInThroughTheLoginPageRenderer()
         {
             var screen = _app.Host.Execute("tap imgFbLogin");
