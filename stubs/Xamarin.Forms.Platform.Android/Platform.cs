@@ -85,6 +85,9 @@ namespace Xamarin.Forms.Platform.Android {
 
 		void Render (Element element)
 		{
+			// On screen, as when its renderer is attached: a page's alerts now go out.
+			if (element is VisualElement shownElement && !shownElement.IsPlatformEnabled)
+				shownElement.IsPlatformEnabled = true;
 			if (element is VisualElement ve && !renderers.TryGetValue (element, out _)) {
 				var type = RendererTypeFor (element.GetType ());
 				if (type != null) {

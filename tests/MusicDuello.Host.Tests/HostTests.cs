@@ -74,6 +74,17 @@ namespace MusicDuello.Host.Tests
         }
 
         [Fact]
+        public void Settings_AShortPlayerNameIsRefusedWithAnAlert()
+        {
+            Assert.Contains("=== SettingsPage ===", _app.Host.Execute("tap imgImpostazioni"));
+            _app.Host.Execute("type txtPlayerName ab");
+            var screen = _app.Host.Execute("tap btnConfermaPlayerName");
+            Assert.Contains("[dialog] ", screen);
+            Assert.DoesNotContain("[dialog] ", _app.Host.Execute("answer Ok"));
+            BackToMenu();
+        }
+
+        [Fact]
         public void VoiceGame_TheWordsSaidAreTheAnswer()
         {
             _app.Host.Execute("tap imgModVoce");
