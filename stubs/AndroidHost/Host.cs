@@ -369,7 +369,9 @@ namespace AndroidHost {
 			case Slider sl: return sl.Value.ToString ();
 			}
 			var textProperty = e.GetType ().GetProperty ("Text", typeof (string)) ?? e.GetType ().GetProperty ("ProgressText", typeof (string));
-			return textProperty == null ? null : Quote ((string) textProperty.GetValue (e));
+			var progress = e.GetType ().GetProperty ("Progress", typeof (int));
+			var text = textProperty == null ? null : Quote ((string) textProperty.GetValue (e));
+			return progress == null ? text : progress.GetValue (e) + (text == null ? "" : " " + text);
 		}
 	}
 }

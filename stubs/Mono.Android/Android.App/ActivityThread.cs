@@ -167,7 +167,12 @@ namespace Android.App {
 			if (top == null)
 				return;
 			if (Dialogs.Count > 0) {
-				Dialogs.RemoveAt (Dialogs.Count - 1);
+				// Back cancels the dialog on top: its last button (Cancel) is the answer.
+				var d = Dialogs [Dialogs.Count - 1];
+				if (d.Buttons.Count > 0 && d.Answer != null)
+					d.Answer (d.Buttons [d.Buttons.Count - 1]);
+				else
+					Dialogs.Remove (d);
 				return;
 			}
 			top.OnBackPressed ();
