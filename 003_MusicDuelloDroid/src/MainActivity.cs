@@ -63,11 +63,11 @@ namespace MusicDuello.Droid
             CrossCurrentActivity.Current.Init(this, bundle);
 
             App app = new App();
-            app.SetService(new CreateService());
+            app.SetService<ICreateService>(new CreateService());
             // Set before Inizializza and LoadApplication, so the shared code sees the right value
             // when they run.
             Global.IsPlayServiceAvailable = TestIfGooglePlayServicesIsInstalled();
-            app.SetService(_deviceService);
+            app.SetService<IDeviceService>(_deviceService);
             app.Inizializza();
             LoadApplication(app);
 
