@@ -37,7 +37,7 @@ namespace MusicDuello.Host.Tests
         }
     }
 
-    public class JobTests : IClassFixture<AppFixture>
+    public partial class JobTests : IClassFixture<AppFixture>
     {
         private readonly AppFixture _app;
 
