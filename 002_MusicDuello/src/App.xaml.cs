@@ -353,7 +353,7 @@ namespace MusicDuello
             // otherwise.
             if (Global.MusicaAttiva)
             {
-                Global.SoundService.StopAudio();
+                Global.SoundServiceMain.StopAudio();
             }
         }
 

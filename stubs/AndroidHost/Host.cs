@@ -289,7 +289,8 @@ namespace AndroidHost {
 
 		static Action Activation (Element e)
 		{
-			if (e is View v) {
+			// A Button takes the touch itself: on Android its gesture recognizers do not fire.
+			if (e is View v && !(e is Button)) {
 				var taps = v.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList ();
 				if (taps.Count > 0)
 					return () => taps.ForEach (t => t.SendTapped (v));

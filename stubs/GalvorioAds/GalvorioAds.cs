@@ -1,7 +1,7 @@
 // Stands in for the ads SDK types that the app uses and no binding folder defines (Com.Galvorio.Hms.Ads:
 // InterstitialAd, Banner.BannerView, AdParam and its Builder, AdListener, BannerAdSize): a plain ad
 // stand-in, no ad network here. Loading calls OnAdLoaded; showing an interstitial calls OnAdOpened
-// then OnAdClosed, all on the main looper.
+// and shows it as a dialog: Close calls OnAdClosed, Click also OnAdClicked and leaves the app.
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -46,10 +46,22 @@ namespace Com.Galvorio.Hms.Ads {
 		{
 			if (!IsLoaded) return;
 			IsLoaded = false;
-			ActivityThread.Show ("(interstitial ad " + AdId + ")");
 			var main = new Handler (Looper.MainLooper);
 			main.Post (() => AdListener?.OnAdOpened ());
-			main.Post (() => AdListener?.OnAdClosed ());
+			// The ad covers the screen until the user closes it, or clicks it: the advertiser's page
+			// opens and the app goes to the background.
+			var ad = new PendingDialog { Title = "(interstitial ad " + AdId + ")", Buttons = { "Click", "Close" } };
+			ad.Answer = button => {
+				ActivityThread.Dialogs.Remove (ad);
+				if (button == "Click") {
+					AdListener?.OnAdClicked ();
+					AdListener?.OnAdLeave ();
+				}
+				AdListener?.OnAdClosed ();
+				if (button == "Click")
+					ActivityThread.Sleep ();
+			};
+			main.Post (() => ActivityThread.Dialogs.Add (ad));
 		}
 	}
 }

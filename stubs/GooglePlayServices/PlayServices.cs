@@ -1,6 +1,7 @@
 // Stands in for Google Play Services on the device: availability (Android.Gms.Common) answers
 // Success; Mobile Ads (Android.Gms.Ads) is a plain ad stand-in: loading calls OnAdLoaded, showing
-// an interstitial calls OnAdOpened then OnAdClosed, all on the main looper.
+// an interstitial calls OnAdOpened and shows it as a dialog: Close calls OnAdClosed, Click also
+// OnAdClicked and OnAdLeftApplication and leaves the app; all on the main looper.
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -61,10 +62,22 @@ namespace Android.Gms.Ads {
 		{
 			if (!IsLoaded) return;
 			IsLoaded = false;
-			ActivityThread.Show ("(interstitial ad " + AdUnitId + ")");
 			var main = new Handler (Looper.MainLooper);
 			main.Post (() => AdListener?.OnAdOpened ());
-			main.Post (() => AdListener?.OnAdClosed ());
+			// The ad covers the screen until the user closes it, or clicks it: the advertiser's page
+			// opens and the app goes to the background.
+			var ad = new PendingDialog { Title = "(interstitial ad " + AdUnitId + ")", Buttons = { "Click", "Close" } };
+			ad.Answer = button => {
+				ActivityThread.Dialogs.Remove (ad);
+				if (button == "Click") {
+					AdListener?.OnAdClicked ();
+					AdListener?.OnAdLeftApplication ();
+				}
+				AdListener?.OnAdClosed ();
+				if (button == "Click")
+					ActivityThread.Sleep ();
+			};
+			main.Post (() => ActivityThread.Dialogs.Add (ad));
 		}
 	}
 

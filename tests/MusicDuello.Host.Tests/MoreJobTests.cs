@@ -1,15 +1,27 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
+using MusicDuello.Common;
+using Plugin.Settings;
+using Xamarin.Forms;
 using Xunit;
 
 namespace MusicDuello.Host.Tests
 {
     public partial class JobTests
     {
+        /// <summary>The tiles that need the start's data react once it is read (as on a device while the app loads).</summary>
+        private void MenuPronto()
+        {
+            for (int i = 0; i < 50 && !(Global.ReteDatiDisponibile && Global.InfoInizialiRicevute); i++)
+                _app.Host.Pump(100);
+        }
+
         [Fact]
         public void Game_AGenreGameRunsToItsEnd_ScoredSavedLocallyAndToTheCloudWithItsDetail()
         {
+            MenuPronto();
             _app.Host.Execute("tap imgModScelta");
             _app.Host.Execute("tap Pop");
             var screen = _app.Host.Execute("tap imgStartGame");
@@ -33,6 +45,136 @@ namespace MusicDuello.Host.Tests
             Assert.Contains("=== DettaglioPartitaPage ===", dettaglio);
             Assert.Equal(n - 1, dettaglio.Split("CheckBox checked").Length - 1);
             BackToMenu();
+        }
+
+        [Fact]
+        public void Settings_TheSwitchesAndAGoodNameAreSavedAndTheBackgroundIsChosenOnItsPage()
+        {
+            var screen = _app.Host.Execute("tap imgImpostazioni");
+            if (screen.Contains("btnDisconnettiFacebook"))
+                screen = _app.Host.Execute("tap btnDisconnettiFacebook");
+            foreach (var (sw, key) in new[] { ("swMusica", "musicaattiva"), ("swSuoni", "suoniattivi"), ("swSfidaGiornaliera", "sfidagiornaliera_abilitata"),
+                                              ("swLocalizzazione", "localizzazione"), ("swSfidaTempo", "SfidaTempo_Enabled") })
+            {
+                bool on = screen.Contains(sw + ": Switch on");
+                Assert.Contains(sw + ": Switch " + (on ? "on" : "off"), screen);
+                _app.Host.Execute("tap " + sw);
+                Assert.Equal(!on, CrossSettings.Current.GetValueOrDefault(key, on));
+                screen = _app.Host.Execute("tap " + sw);
+                Assert.Equal(on, CrossSettings.Current.GetValueOrDefault(key, !on));
+            }
+            _app.Host.Execute("type txtPlayerName Giocatore7");
+            Assert.Contains("[dialog] ", _app.Host.Execute("tap btnConfermaPlayerName"));
+            _app.Host.Execute("answer Ok");
+            Assert.Equal("Giocatore7", CrossSettings.Current.GetValueOrDefault("playername", ""));
+            Assert.Contains(Directory.GetFiles(Path.Combine(_app.Folder, "cloud", "Device")), f => File.ReadAllText(f).Contains("Giocatore7"));
+            Assert.Contains("=== SceltaSfondoPage ===", _app.Host.Execute("tap btnScegliSfondo"));
+            Assert.Contains("=== SettingsPage ===", _app.Host.Execute("tap Natura"));
+            Assert.Equal("sfondo_natura.jpg", CrossSettings.Current.GetValueOrDefault("sfondogioco", ""));
+            BackToMenu();
+            Assert.Equal("sfondo_natura.jpg", ((FileImageSource)((NavigationPage)MusicDuello.App.Current.MainPage).RootPage.BackgroundImageSource)?.File);
+        }
+
+        [Fact]
+        public void Rankings_LocalAndOnlineByModeAndGenre_TheGenrePickedOnItsPage()
+        {
+            // A rock score by voice of each kind, as a game leaves them.
+            MusicDuello.App.ClassificaModel.AggiungiPunteggio("Locale1", 4321, DateTime.Now, "rock", "modvoce");
+            Task.Run(() => Global.CloudService.InserisciScore("Rivale9", "modvoce_rock", 8765)).Wait();
+            MenuPronto();
+            // The tile grows for 300 ms before the page opens.
+            _app.Host.Execute("tap imgClassifica");
+            Assert.Contains("=== ClassificaPage ===", _app.Host.Execute("wait 1"));
+            Assert.Contains("=== SceltaGenereClassificaPage ===", _app.Host.Execute("tap btnScegliGenere"));
+            var sceltaGenere = _app.Host.Execute("tap Rock");
+            Assert.Contains("btnScegliGenere: Button [Rock]", sceltaGenere);
+            var unaClassifica = _app.Host.Execute("tap btnVoce");
+            var altraClassifica = _app.Host.Execute(unaClassifica.Contains("btnClassificheLocali:") ? "tap btnClassificheLocali" : "tap btnClassificheRete");
+            var locale = unaClassifica.Contains("btnClassificheLocali:") ? unaClassifica : altraClassifica;
+            var online = unaClassifica.Contains("btnClassificheLocali:") ? altraClassifica : unaClassifica;
+            Assert.Contains("\"Locale1\"", locale);
+            Assert.Contains("\"4321\"", locale);
+            Assert.Contains("\"Rivale9\"", online);
+            Assert.DoesNotContain("\"Locale1\"", online);
+            // The same genre by multiple choice has neither.
+            Assert.DoesNotContain("\"Rivale9\"", _app.Host.Execute("tap btnScelta"));
+            BackToMenu();
+        }
+
+        [Fact]
+        public void Objectives_TheReachedAndTheLeftAndTheChallengeOfTheDay()
+        {
+            // The challenge of the day, made by the background job while the app sleeps.
+            _app.Host.Execute("sleep");
+            var settings = CrossSettings.Current;
+            settings.AddOrUpdateValue("sfidagiornaliera_key", "playanygame");
+            settings.AddOrUpdateValue("sfidagiornaliera_occurs", 1);
+            settings.AddOrUpdateValue("sfidagiornaliera_raggiunta", false);
+            settings.AddOrUpdateValue("sfidagiornaliera_endtime", DateTime.Now.AddHours(2));
+            settings.AddOrUpdateValue("sfidagiornaliera_bonustotale", 250);
+            settings.AddOrUpdateValue("sfidagiornaliera_descrizione", "Gioca 1 partita entro 2 ore");
+            _app.Host.Execute("resume");
+            MenuPronto();
+            _app.Host.Execute("tap imgObiettivi");
+            var screen = _app.Host.Execute("wait 1");
+            Assert.Contains("tabs: [Obiettivi] Sfida giornaliera", screen);
+            var obiettivi = screen.Substring(0, screen.IndexOf("tabSfidaGiornaliera"));
+            int raggiunti = MusicDuello.App.ObiettiviGioco.ContaObiettivi();
+            Assert.Equal(raggiunti, obiettivi.Split("CheckBox checked").Length - 1);
+            Assert.Equal(MusicDuello.App.ObiettiviGioco.ObiettiviList.Count - raggiunti, obiettivi.Split("CheckBox unchecked").Length - 1);
+            var sfida = _app.Host.Execute("tap Sfida giornaliera");
+            Assert.Contains("tabs: Obiettivi [Sfida giornaliera]", sfida);
+            Assert.Contains("lblSfidaGiornaliera: Label \"Gioca 1 partita entro 2 ore\"", sfida);
+            Assert.Contains("Label \"250\"", sfida);
+            BackToMenu();
+        }
+
+        [Fact]
+        public void Ads_BannersOnThePages_TheInterstitialWithItsDialog_AndPointsBackAfterAClick()
+        {
+            var adMob = Global.GlobalSettings.AdMob;
+            var (ogni, avviso, tracce) = (adMob.InterstitialOgniNumPartite, adMob.AvvisoInterstitialDopoNumPartite, Global.GlobalSettings.NumTracceDaRiconoscerePerGenere);
+            // The cloud's settings as they could come: an interstitial after each game, its dialog
+            // from the first; one track a game. An Italian player past the first run.
+            (adMob.InterstitialOgniNumPartite, adMob.AvvisoInterstitialDopoNumPartite, Global.GlobalSettings.NumTracceDaRiconoscerePerGenere) = (1, 1, 1);
+            var (lingua, esecuzioni) = (Global.TwoLetterLanguage, Global.NumeroEsecuzioniApp);
+            (Global.TwoLetterLanguage, Global.NumeroEsecuzioniApp) = ("it", 2);
+            try
+            {
+                MenuPronto();
+                _app.Host.Execute("tap imgModScelta");
+                var generi = (Page)MusicDuello.App.Current.MainPage.Navigation.ModalStack.Last();
+                var banner = ((Grid)generi.FindByName("banner")).Children.Single();
+                var renderer = Assert.IsType<ElneRen.Droid.CustomAdViewRenderer>(Xamarin.Forms.Platform.Android.Platform.GetRenderer(banner));
+                Assert.NotNull(renderer.Control.AdListener);
+                // Entering a game after one played shows the ad dialog and the interstitial over it.
+                var dialoghi = _app.Host.Execute("tap Pop");
+                if (!dialoghi.Contains("=== AdDialogActivity ==="))
+                {
+                    // No game played yet in this app: one, then the next.
+                    _app.Host.Execute("tap imgStartGame");
+                    _app.Host.Execute("tap sceltaMultiplaView" + MusicDuello.App.GameModel.TracciaCorretta);
+                    Assert.Contains("btnMainMenu", _app.Host.Execute("wait 2"));
+                    _app.Host.Execute("back");
+                    dialoghi = _app.Host.Execute("tap Pop");
+                }
+                Assert.Contains("=== AdDialogActivity ===", dialoghi);
+                Assert.Contains("[dialog] Music Duello: ", dialoghi);
+                Assert.Contains("[dialog] (interstitial ad " + adMob.AdSpaceIS + ")", dialoghi);
+                int punti = Global.UserInfo.PuntiClassifica;
+                _app.Host.Execute("answer Click");
+                _app.Host.Execute("resume");
+                // Back in the app, the ad dialog closes: the points for the click come back.
+                var ritorno = _app.Host.Execute("answer Ok");
+                Assert.Contains("Toast: Grazie! Hai guadagnato " + adMob.NumPuntiClickInterstitial + " punti", ritorno);
+                Assert.Equal(punti + adMob.NumPuntiClickInterstitial, Global.UserInfo.PuntiClassifica);
+            }
+            finally
+            {
+                (adMob.InterstitialOgniNumPartite, adMob.AvvisoInterstitialDopoNumPartite, Global.GlobalSettings.NumTracceDaRiconoscerePerGenere) = (ogni, avviso, tracce);
+                (Global.TwoLetterLanguage, Global.NumeroEsecuzioniApp) = (lingua, esecuzioni);
+                BackToMenu();
+            }
         }
     }
 }

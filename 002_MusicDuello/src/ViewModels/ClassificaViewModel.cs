@@ -320,7 +320,7 @@ namespace MusicDuello.ViewModels {
                     _genereDaVisualizzareSceltaIndex += 1;
                     // Wraps from the last entry to the first; for example with 5 entries index 4 +
                     // 1 becomes 0.
-                    if (_genereDaVisualizzareSceltaIndex == _elencoGeneri.Count)
+                    if (_genereDaVisualizzareSceltaIndex >= _elencoGeneri.Count)
                         _genereDaVisualizzareSceltaIndex = 0;
                     GenereDaVisualizzareScelta = _elencoGeneri.ElementAt(_genereDaVisualizzareSceltaIndex);
                     break;
@@ -332,7 +332,8 @@ namespace MusicDuello.ViewModels {
                     GenereDaVisualizzareScelta = _elencoGeneri.ElementAt(_genereDaVisualizzareSceltaIndex);
                     break;
                 default:
-                    GenereDaVisualizzareScelta = _elencoGeneri.ElementAt(_genereDaVisualizzareSceltaIndex);
+                    if (_genereDaVisualizzareSceltaIndex < _elencoGeneri.Count)
+                        GenereDaVisualizzareScelta = _elencoGeneri.ElementAt(_genereDaVisualizzareSceltaIndex);
                     break;
             }
 

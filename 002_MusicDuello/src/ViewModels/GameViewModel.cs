@@ -883,7 +883,7 @@ namespace MusicDuello.ViewModels
                     CaricaVideoAdMobInt(false);
                     return;
                 }
-                if (_partiteGiocate == adMob.AvvisoInterstitialDopoNumPartite && adMob.NumGiorniClickInterstitial > 0)
+                if (_partiteGiocate >= adMob.AvvisoInterstitialDopoNumPartite && adMob.NumGiorniClickInterstitial > 0)
                     Global.CreateService.AndroidServices().ShowAdDialog();
                 _ultimoInterstitial = DateTime.Now;
                 Global.adMobInterstitial.Show();
