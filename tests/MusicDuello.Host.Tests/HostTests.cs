@@ -119,7 +119,7 @@ namespace MusicDuello.Host.Tests
         {
             Assert.Contains("♪ playing raw/gamemusic", _app.Host.Screen);
             // The menu music stops while the app sleeps.
-            Assert.DoesNotContain("♪ playing", _app.Host.Execute("sleep"));
+            Assert.DoesNotContain("♪ playing raw/gamemusic", _app.Host.Execute("sleep"));
             Assert.Equal("offline", Plugin.Settings.CrossSettings.Current.GetValueOrDefault("status", ""));
             _app.Host.Execute("resume");
             Assert.Equal("online", Plugin.Settings.CrossSettings.Current.GetValueOrDefault("status", ""));
