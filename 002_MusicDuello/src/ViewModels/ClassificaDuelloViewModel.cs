@@ -101,6 +101,9 @@ namespace MusicDuello.ViewModels
             BusyIndicator = true;
             ClassificaDaVisualizzare = classifica;
             AggiornaFontiList();
+            // The page may be built after Inizializza (the duel lobby opens it so): its year menu
+            // is drawn here too.
+            View?.CreaMenu();
             try
             {
                 IList<PunteggioItem> punteggi = await Global.CloudService.ClassificaDuelli(anno);

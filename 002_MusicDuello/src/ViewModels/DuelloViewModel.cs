@@ -311,12 +311,12 @@ namespace MusicDuello.ViewModels
                         _partitaAvversario = null;
                     }
                 }
-            } while (!avversarioTrovato);
+            } while (!avversarioTrovato && !fineRicercaAvversario);
 
 
             // The tracks are decoded only when an opponent exists. After a timeout
             // _partitaAvversario is null and no game starts.
-            if (_partitaAvversario != null)
+            if (avversarioTrovato)
             {
                  DecodificaTracceGioco();
                  await PredisponiGioco(3);
@@ -2181,7 +2181,7 @@ namespace MusicDuello.ViewModels
 
         public async Task VisualizzaMenuPrincipale()
         {
-            await View.Navigation.PushModalAsync(Application.Current.MainPage);
+            for (var navigation = Application.Current.MainPage.Navigation; navigation.ModalStack.Count > 0;) await navigation.PopModalAsync();
         }
 
         public async void VisualizzaClassificheDuelloDaStartup()

@@ -117,6 +117,7 @@ namespace MusicDuello.Views
             Global.CurrentView = "DuelloStartupPage";
             // Returning to this screen stops any track still playing from the match.
             App.DuelloModel.StopTrack();
+            App.DuelloModel.RefreshDatiStartup();
         }
     }
 }
