@@ -287,19 +287,20 @@ namespace AndroidHost {
 			return view;
 		}
 
+		/// <summary>Native controls take the touch themselves (a Button clicks, as on Android, even with a tap recognizer on it); other views hand it to their tap recognizers.</summary>
 		static Action Activation (Element e)
 		{
-			if (e is View v) {
-				var taps = v.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList ();
-				if (taps.Count > 0)
-					return () => taps.ForEach (t => t.SendTapped (v));
-			}
 			switch (e) {
 			case Button b: return () => { b.SendPressed (); b.SendReleased (); b.SendClicked (); };
 			case ImageButton ib: return () => ((IButtonController) ib).SendClicked ();
 			case Switch sw: return () => sw.IsToggled = !sw.IsToggled;
 			case CheckBox cb: return () => cb.IsChecked = !cb.IsChecked;
 			case RadioButton rb: return () => rb.IsChecked = true;
+			}
+			if (e is View v) {
+				var taps = v.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList ();
+				if (taps.Count > 0)
+					return () => taps.ForEach (t => t.SendTapped (v));
 			}
 			return null;
 		}
