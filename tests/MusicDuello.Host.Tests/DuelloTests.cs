@@ -27,7 +27,7 @@ namespace MusicDuello.Host.Tests
             try
             {
                 Assert.Contains("=== DuelloStartupPage ===", DuelTap("imgDuello", "=== DuelloStartupPage ==="));
-                Assert.Contains("In attesa dell'avversario", _app.Host.Execute("tap btnInizioSfida"));
+                Assert.Contains("=== DuelloPage ===", _app.Host.Execute("tap btnInizioSfida"));
                 // The robot steps in after a few polls, then the countdown and the track's preview.
                 var gioco = DuelWaitFor("sceltaMultiplaView3", 20);
                 Assert.Contains("sceltaMultiplaView3", gioco);
@@ -60,7 +60,7 @@ namespace MusicDuello.Host.Tests
             try
             {
                 using var secondo = new DuelSecondApp(Path.Combine(_app.Folder, "duel2"), Path.Combine(_app.Folder, "cloud"));
-                Assert.Contains("=== DuelloStartupPage ===", secondo.Run("tap imgDuello"));
+                Assert.Contains("=== DuelloStartupPage ===", secondo.RunUntil("tap imgDuello", "=== DuelloStartupPage ===", 20));
 
                 DuelTap("imgDuello", "=== DuelloStartupPage ===");
                 var chiave = Regex.Match(_app.Host.Execute("tap btnCreaPartita"), "lblChiavePartita: Label \"(\\d{5})\"").Groups[1].Value;

@@ -2138,6 +2138,7 @@ namespace MusicDuello.ViewModels
             {
                 duelloRitorno.ProgrTracciaHome = _partitaInCorso.ProgrTracciaHome;
                 duelloRitorno.PunteggioHome = _partitaInCorso.PunteggioHome;
+                duelloRitorno.TracceIndovinateHome = _partitaInCorso.TracceIndovinateHome;
                 // The opponent's progress and score are taken from the Home fields of its own
                 // record, because of the mirroring described above.
                 duelloRitorno.ProgrTracciaAway = _partitaAvversario.ProgrTracciaHome;
