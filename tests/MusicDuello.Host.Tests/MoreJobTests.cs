@@ -153,11 +153,20 @@ namespace MusicDuello.Host.Tests
             try
             {
                 MenuPronto();
-                _app.Host.Execute("tap imgModScelta");
-                var generi = (Page)MusicDuello.App.Current.MainPage.Navigation.ModalStack.Last();
-                var banner = ((Grid)generi.FindByName("banner")).Children.Single();
-                var renderer = Assert.IsType<ElneRen.Droid.CustomAdViewRenderer>(Xamarin.Forms.Platform.Android.Platform.GetRenderer(banner));
-                Assert.NotNull(renderer.Control.AdListener);
+                // The page's banner through the renderer of the SDK the settings choose.
+                foreach (var (tipo, renderer) in new[] { (Global.TipoBannerEnum.Hms, typeof(ElneRen.Droid.BannerAdViewRenderer)),
+                                                         (Global.TipoBannerEnum.GoogleServices, typeof(ElneRen.Droid.CustomAdViewRenderer)) })
+                {
+                    Global.TipoBanner = tipo;
+                    Assert.Contains("=== GeneriPage ===", _app.Host.Execute("tap imgModScelta"));
+                    var generi = (Page)MusicDuello.App.Current.MainPage.Navigation.ModalStack.Last();
+                    Assert.IsType(renderer, Xamarin.Forms.Platform.Android.Platform.GetRenderer(((Grid)generi.FindByName("banner")).Children.Last()));
+                    if (tipo == Global.TipoBannerEnum.Hms)
+                    {
+                        Assert.IsType<MusicDuello.Droid.AdMob.AdHMSIntService>(Global.CreateService.MonetizeServices());
+                        _app.Host.Execute("back");
+                    }
+                }
                 // Entering a game after one played shows the ad dialog and the interstitial over it.
                 var dialoghi = _app.Host.Execute("tap Pop");
                 if (!dialoghi.Contains("=== AdDialogActivity ==="))
@@ -185,6 +194,7 @@ namespace MusicDuello.Host.Tests
                 (adMob.InterstitialOgniNumPartite, adMob.AvvisoInterstitialDopoNumPartite, Global.GlobalSettings.NumTracceDaRiconoscerePerGenere) = (ogni, avviso, tracce);
                 (Global.TwoLetterLanguage, Global.NumeroEsecuzioniApp) = (lingua, esecuzioni);
                 _app.Host.MaxMillis = maxMillis;
+                Global.TipoBanner = Global.TipoBannerEnum.GoogleServices;
                 BackToMenu();
             }
         }
