@@ -45,6 +45,9 @@ namespace AndroidHost {
 		{
 			Looper.PrepareMainLooper ();
 			ReadManifest ();
+			// Android gives the app its data folders: the user's folders that .NET names exist.
+			foreach (var folder in new [] { Environment.SpecialFolder.ApplicationData, Environment.SpecialFolder.LocalApplicationData })
+				Environment.GetFolderPath (folder, Environment.SpecialFolderOption.Create);
 			ActivityThread.Shown += line => { lock (shown) shown.Add (line); Shown?.Invoke (line); };
 			var launcher = LauncherActivity (AppAssembly) ?? throw new InvalidOperationException ("no activity is marked MainLauncher = true");
 			ActivityThread.Launch (launcher);
