@@ -454,6 +454,7 @@ namespace MusicDuello.ViewModels
             numRandomLocalRobot++;
             if ((Global.UsaLocalRobot) && (!PartitaPrivata) && (randomLocalRobot == numRandomLocalRobot))
             {
+                PulisciCloud(TipoPuliziaCloud.SoloHome);
                 utilizzaLocalRobot = true;
                 result = duelloLocalRobot.PartitaRobot;
             }
