@@ -70,7 +70,7 @@ namespace MusicDuello.Common
         /// <summary>
         /// Secondi a disposizione per indovinare una traccia nel duello.
         /// </summary>
-        public static int DuelloTimeToGuess = 15;
+        public static int DuelloTimeToGuess = 10;
         public static int NumMaxLettureAvversario = 30;
         public static int NumSecondiMaxDownload = 10;
         /// <summary>

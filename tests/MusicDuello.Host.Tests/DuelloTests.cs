@@ -100,7 +100,8 @@ namespace MusicDuello.Host.Tests
                 DuelTap("imgDuello", "=== DuelloStartupPage ===");
                 _app.Host.Execute("tap btnEntraPartita");
                 _app.Host.Execute("type txtInserisciChiave 00000");
-                Assert.Contains("btnPartitaPrivataNonTrovata", _app.Host.Execute("tap btnRichiestaConfermaChiave"));
+                _app.Host.Execute("tap btnRichiestaConfermaChiave");
+                Assert.Contains("btnPartitaPrivataNonTrovata", DuelWaitFor("btnPartitaPrivataNonTrovata", 10));
                 Assert.Contains("=== DuelloStartupPage ===", _app.Host.Execute("tap btnPartitaPrivataNonTrovata"));
             }
             finally { BackToMenu(); }
