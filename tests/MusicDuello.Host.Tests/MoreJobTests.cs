@@ -24,35 +24,27 @@ namespace MusicDuello.Host.Tests
             MenuPronto();
             _app.Host.Execute("tap imgModScelta");
             _app.Host.Execute("tap Pop");
-            // The answer timer ticks every 200 ms, so the looper is never quiet during a turn: a
-            // command there lasts the most the host waits: one second here.
-            int maxMillis = _app.Host.MaxMillis;
-            _app.Host.MaxMillis = 1000;
-            try
+            var screen = _app.Host.Execute("tap imgStartGame");
+            var game = MusicDuello.App.GameModel;
+            int n = game.NumTracceDaRiconoscere;
+            for (int i = 1; i <= n; i++)
             {
-                var screen = _app.Host.Execute("tap imgStartGame");
-                var game = MusicDuello.App.GameModel;
-                int n = game.NumTracceDaRiconoscere;
-                for (int i = 1; i <= n; i++)
-                {
-                    Assert.Contains($"Traccia {i} di {n}", screen);
-                    // The title of the track that played; the first answer is another title.
-                    var giusta = game.SceltaMultiplaList[game.TracciaCorretta].FullName;
-                    screen = _app.Host.Execute("tap sceltaMultiplaView" + (i == 1 ? (game.TracciaCorretta + 1) % 4 : game.TracciaCorretta));
-                    Assert.Contains(i == 1 ? "lblTestoCorretto: Label \"" + giusta + "\"" : "> ♪ playing raw/ok", screen);
-                    // The next turn comes half a second after the tap.
-                    screen = i < n ? _app.Host.Execute("tap imgNextTrack") + _app.Host.Execute("wait 0.5") : _app.Host.Execute("wait 2");
-                }
-                Assert.Contains("lblRisultato: Label \"" + game.Punteggio + "\"", screen);
-                Assert.True(game.Punteggio > 0);
-                Assert.Contains(MusicDuello.App.ClassificaModel.ClassificheList["modscelta-pop"], p => p.Punteggio == game.Punteggio);
-                Assert.Contains(Directory.GetFiles(Path.Combine(_app.Folder, "cloud"), "*", SearchOption.AllDirectories),
-                    f => File.ReadAllText(f).Contains("modscelta_pop") && File.ReadAllText(f).Contains(game.Punteggio.ToString()));
-                var dettaglio = _app.Host.Execute("tap btnDettaglioPartita");
-                Assert.Contains("=== DettaglioPartitaPage ===", dettaglio);
-                Assert.Equal(n - 1, dettaglio.Split("CheckBox checked").Length - 1);
+                Assert.Contains($"Traccia {i} di {n}", screen);
+                // The title of the track that played; the first answer is another title.
+                var giusta = game.SceltaMultiplaList[game.TracciaCorretta].FullName;
+                screen = _app.Host.Execute("tap sceltaMultiplaView" + (i == 1 ? (game.TracciaCorretta + 1) % 4 : game.TracciaCorretta));
+                Assert.Contains(i == 1 ? "lblTestoCorretto: Label \"" + giusta + "\"" : "> ♪ playing raw/ok", screen);
+                // The next turn comes half a second after the tap.
+                screen = i < n ? _app.Host.Execute("tap imgNextTrack") + _app.Host.Execute("wait 0.5") : _app.Host.Execute("wait 2");
             }
-            finally { _app.Host.MaxMillis = maxMillis; }
+            Assert.Contains("lblRisultato: Label \"" + game.Punteggio + "\"", screen);
+            Assert.True(game.Punteggio > 0);
+            Assert.Contains(MusicDuello.App.ClassificaModel.ClassificheList["modscelta-pop"], p => p.Punteggio == game.Punteggio);
+            Assert.Contains(Directory.GetFiles(Path.Combine(_app.Folder, "cloud"), "*", SearchOption.AllDirectories),
+                f => File.ReadAllText(f).Contains("modscelta_pop") && File.ReadAllText(f).Contains(game.Punteggio.ToString()));
+            var dettaglio = _app.Host.Execute("tap btnDettaglioPartita");
+            Assert.Contains("=== DettaglioPartitaPage ===", dettaglio);
+            Assert.Equal(n - 1, dettaglio.Split("CheckBox checked").Length - 1);
             BackToMenu();
         }
 
@@ -148,8 +140,6 @@ namespace MusicDuello.Host.Tests
             (adMob.InterstitialOgniNumPartite, adMob.AvvisoInterstitialDopoNumPartite, Global.GlobalSettings.NumTracceDaRiconoscerePerGenere) = (1, 1, 1);
             var (lingua, esecuzioni) = (Global.TwoLetterLanguage, Global.NumeroEsecuzioniApp);
             (Global.TwoLetterLanguage, Global.NumeroEsecuzioniApp) = ("it", 2);
-            int maxMillis = _app.Host.MaxMillis;
-            _app.Host.MaxMillis = 1000; // a turn's timer keeps the looper busy (see the game's test)
             try
             {
                 MenuPronto();
@@ -193,7 +183,6 @@ namespace MusicDuello.Host.Tests
             {
                 (adMob.InterstitialOgniNumPartite, adMob.AvvisoInterstitialDopoNumPartite, Global.GlobalSettings.NumTracceDaRiconoscerePerGenere) = (ogni, avviso, tracce);
                 (Global.TwoLetterLanguage, Global.NumeroEsecuzioniApp) = (lingua, esecuzioni);
-                _app.Host.MaxMillis = maxMillis;
                 Global.TipoBanner = Global.TipoBannerEnum.GoogleServices;
                 BackToMenu();
             }

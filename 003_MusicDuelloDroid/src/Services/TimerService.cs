@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Android.OS;
 using MusicDuello.Common.Services;
 
 namespace MusicDuello.Droid.Services
@@ -7,11 +8,11 @@ namespace MusicDuello.Droid.Services
     /// <summary>
     /// Named timer. After Start the timer waits millisecondDelay, then raises Tick every
     /// millisecondWait: the first Tick comes after delay + wait (MediaService's Start(0, 15000) is a
-    /// 15-second timeout). Tick is raised on the main thread, so handlers can touch the UI.
+    /// 15-second timeout). Tick is raised on the main thread (a Handler on the main looper), so
+    /// handlers can touch the UI.
     /// </summary>
     public class TimerService : ITimerService
     {
-        private Timer _timer;
         // Each Start or Stop moves to a new generation, so a Tick already queued for the main thread
         // by an earlier run is dropped.
         private int _generazione;
@@ -29,14 +30,16 @@ namespace MusicDuello.Droid.Services
         {
             Stop();
             int generazione = _generazione;
-            _timer = new Timer(_ =>
+            var handler = new Handler(Looper.MainLooper);
+            Action tick = null;
+            tick = () =>
             {
-                Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
-                {
-                    if (generazione == _generazione)
-                        Tick?.Invoke(this, EventArgs.Empty);
-                });
-            }, null, millisecondDelay + millisecondWait, millisecondWait);
+                if (generazione != _generazione)
+                    return;
+                handler.PostDelayed(tick, millisecondWait);
+                Tick?.Invoke(this, EventArgs.Empty);
+            };
+            handler.PostDelayed(tick, millisecondDelay + millisecondWait);
         }
 
         public void Change(int millisecondDelay, int millisecondWait)
@@ -47,11 +50,6 @@ namespace MusicDuello.Droid.Services
         public void Stop()
         {
             Interlocked.Increment(ref _generazione);
-            if (_timer != null)
-            {
-                _timer.Dispose();
-                _timer = null;
-            }
         }
     }
 }

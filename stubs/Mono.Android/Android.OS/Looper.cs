@@ -13,6 +13,10 @@ namespace Android.OS {
 		static Looper main;
 		readonly object gate = new object ();
 		readonly List<(long when, long seq, Action action)> queue = new List<(long, long, Action)> ();
+		// Messages posted for later (timers, alarms) and what they post while they run: their
+		// running is not the app being busy with the user's last command.
+		readonly HashSet<long> timed = new HashSet<long> ();
+		bool dispatchingTimed;
 		long seq;
 
 		Looper () { }
@@ -38,6 +42,7 @@ namespace Android.OS {
 		internal void Enqueue (Action action, long delayMillis)
 		{
 			lock (gate) {
+				if (delayMillis > 0 || (dispatchingTimed && IsCurrentThread)) timed.Add (seq);
 				queue.Add ((SystemClock.UptimeMillis () + Math.Max (0, delayMillis), seq++, action));
 				Monitor.PulseAll (gate);
 			}
@@ -46,13 +51,14 @@ namespace Android.OS {
 		internal void Remove (Action action)
 		{
 			lock (gate)
-				queue.RemoveAll (m => m.action == action);
+				queue.RemoveAll (m => m.action == action && (timed.Remove (m.seq) || true));
 		}
 
-		Action TakeDue (out long wait)
+		Action TakeDue (out long wait, out bool wasTimed)
 		{
 			lock (gate) {
 				wait = long.MaxValue;
+				wasTimed = false;
 				int best = -1;
 				for (int i = 0; i < queue.Count; i++)
 					if (best < 0 || queue [i].when < queue [best].when || (queue [i].when == queue [best].when && queue [i].seq < queue [best].seq))
@@ -65,6 +71,7 @@ namespace Android.OS {
 					return null;
 				}
 				var a = queue [best].action;
+				wasTimed = timed.Remove (queue [best].seq);
 				queue.RemoveAt (best);
 				return a;
 			}
@@ -80,7 +87,8 @@ namespace Android.OS {
 		}
 
 		/// <summary>
-		/// Runs due messages on the calling (main) thread until nothing has been due for quietMillis,
+		/// Runs due messages on the calling (main) thread until nothing posted to run at once has been
+		/// due for quietMillis (a timer's tick alone does not keep it busy),
 		/// or maxMillis have passed, or stop() says so. Idle handlers run whenever the queue is idle.
 		/// </summary>
 		public void Run (int quietMillis, int maxMillis, Func<bool> stop = null)
@@ -89,10 +97,13 @@ namespace Android.OS {
 			var quiet = Stopwatch.StartNew ();
 			bool idleRaised = false;
 			while (total.ElapsedMilliseconds < maxMillis && (stop == null || !stop ())) {
-				var a = TakeDue (out long wait);
+				var a = TakeDue (out long wait, out bool wasTimed);
 				if (a != null) {
+					dispatchingTimed = wasTimed;
 					Dispatch (a);
-					quiet.Restart ();
+					dispatchingTimed = false;
+					if (!wasTimed)
+						quiet.Restart ();
 					idleRaised = false;
 					continue;
 				}
