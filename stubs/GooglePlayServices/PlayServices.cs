@@ -62,22 +62,8 @@ namespace Android.Gms.Ads {
 		{
 			if (!IsLoaded) return;
 			IsLoaded = false;
-			var main = new Handler (Looper.MainLooper);
-			main.Post (() => AdListener?.OnAdOpened ());
-			// The ad covers the screen until the user closes it, or clicks it: the advertiser's page
-			// opens and the app goes to the background.
-			var ad = new PendingDialog { Title = "(interstitial ad " + AdUnitId + ")", Buttons = { "Click", "Close" } };
-			ad.Answer = button => {
-				ActivityThread.Dialogs.Remove (ad);
-				if (button == "Click") {
-					AdListener?.OnAdClicked ();
-					AdListener?.OnAdLeftApplication ();
-				}
-				AdListener?.OnAdClosed ();
-				if (button == "Click")
-					ActivityThread.Sleep ();
-			};
-			main.Post (() => ActivityThread.Dialogs.Add (ad));
+			ActivityThread.ShowAd (AdUnitId, () => AdListener?.OnAdOpened (),
+				() => { AdListener?.OnAdClicked (); AdListener?.OnAdLeftApplication (); }, () => AdListener?.OnAdClosed ());
 		}
 	}
 

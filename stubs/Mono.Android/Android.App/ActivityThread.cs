@@ -188,6 +188,26 @@ namespace Android.App {
 			}
 		}
 
+		/// <summary>
+		/// A full-screen ad, for the ad SDKs' stand-ins: it covers the screen until the user closes
+		/// it, or clicks it: the advertiser's page opens and the app goes to the background.
+		/// </summary>
+		public static void ShowAd (string adId, Action opened, Action clicked, Action closed)
+		{
+			var main = new Handler (Looper.MainLooper);
+			main.Post (opened);
+			var ad = new PendingDialog { Title = "(interstitial ad " + adId + ")", Buttons = { "Click", "Close" } };
+			ad.Answer = button => {
+				Dialogs.Remove (ad);
+				if (button == "Click")
+					clicked ();
+				closed ();
+				if (button == "Click")
+					Sleep ();
+			};
+			main.Post (() => Dialogs.Add (ad));
+		}
+
 		/// <summary>Back to the app: the stopped activity restarts and resumes.</summary>
 		public static void Resume ()
 		{
