@@ -43,6 +43,7 @@ namespace MusicDuello.Game.Tests
             Global.Artisti = new List<ArtistaEnt>();
             Global.SuoniAttivi = false;
             MusicDuello.App.ObiettiviGioco = new MusicDuello.Logica.Obiettivi();
+            Plugin.Settings.CrossSettings.Current.Remove("obiettivi");
         }
     }
 
@@ -102,7 +103,7 @@ namespace MusicDuello.Game.Tests
         public void Stop() { }
     }
 
-    /// <summary>Twenty tracks per genre, each with a preview.</summary>
+    /// <summary>NumeroTracce tracks (twenty) per genre, each with a preview.</summary>
     public class FakeMusic : IMusicService
     {
         public Task<string> Initialize() => Task.FromResult("token");
@@ -116,7 +117,9 @@ namespace MusicDuello.Game.Tests
         public Task<List<CodiceDescr>> ElencoGeneri(string regionCode) => Task.FromResult(Global.Generi);
         public Task<string> GetMusicPreview(string musicId) => Task.FromResult("preview/" + musicId);
 
-        static Task<List<TrackEnt>> Tracce(string chiave) => Task.FromResult(Enumerable.Range(1, 20)
+        public int NumeroTracce = 20;
+
+        Task<List<TrackEnt>> Tracce(string chiave) => Task.FromResult(Enumerable.Range(1, NumeroTracce)
             .Select(i => new TrackEnt { Id = chiave + i, TrackName = "Brano " + i, ArtistName = "Artista " + i, MusicLink = "preview/" + chiave + i }).ToList());
     }
 

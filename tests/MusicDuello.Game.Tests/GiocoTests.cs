@@ -50,6 +50,26 @@ namespace MusicDuello.Game.Tests
         }
 
         [Fact]
+        public async Task PartitaSingola_UnaTracciaGiaSuonataNonTornaNellaStessaPartita()
+        {
+            // Five tracks on the page, five turns a game.
+            Ambiente.Create.Music.NumeroTracce = 5;
+            Global.GlobalSettings.NumTracceDaRiconoscerePerGenere = 5;
+            var gioco = new GameViewModel();
+            gioco.ImpostaGioco(TipoGiocoEnum.PerGenere, Global.Generi[0], null);
+            await gioco.InizializzaGame();
+            await gioco.NuovaPartita();
+            for (int turno = 1; turno < 5; turno++)
+            {
+                await gioco.VerificaSceltaMultipla(gioco.TracciaCorretta);
+                await gioco.NextTrack(0);
+            }
+            await gioco.VerificaSceltaMultipla(gioco.TracciaCorretta);
+
+            Assert.Equal(5, gioco.DettaglioPartitaList.Select(d => d.TrackName).Distinct().Count());
+        }
+
+        [Fact]
         public void Punteggio_PiuVeloceValeDiPiu_CinquantaDimezza()
         {
             Assert.Equal(8750, GameViewModel.PuntiRisposta(TimeSpan.FromMilliseconds(3250), false));
@@ -101,6 +121,21 @@ namespace MusicDuello.Game.Tests
             obiettivi.CaricaObiettivi("");
             obiettivi.CaricaObiettivi("private");
             Assert.Equal(3, obiettivi.ContaObiettivi());
+        }
+
+        [Fact]
+        public void Obiettivi_QuelliSalvatiRestanoDopoIlRiavvio_DuelloPersoContaComePrimoDuello()
+        {
+            // An earlier run reached the first game's objective; the app starts again.
+            CrossSettings.Current.AddOrUpdateValue("obiettivi", "rompighiaccio");
+            var obiettivi = new MusicDuello.Logica.Obiettivi();
+            Assert.True(obiettivi.ObiettiviList.Single(o => o.Codice == "rompighiaccio").Raggiunto);
+            Assert.Equal(0, obiettivi.ControllaObiettivoPartita(Caratteristiche.PerGenereScelta, 1000, 0, Global.Generi[0]));
+            Assert.Equal(0, Global.UserInfo.PuntiClassifica);
+
+            // A lost duel comes as a drawn one: the first duel is played, and saved beside the earlier objective.
+            Assert.Equal(2, obiettivi.ControllaObiettivoPartita(Caratteristiche.DuelloUnoVsUnoPareggiato, 0, 5, null, 1, 0, 30000));
+            Assert.Equal("rompighiaccio;rompighiaccioduello;migliorabile", CrossSettings.Current.GetValueOrDefault("obiettivi", ""));
         }
 
         [Fact]

@@ -70,11 +70,16 @@ namespace MusicDuello.Host.Tests
                 secondo.Run("type txtInserisciChiave " + chiave);
                 Assert.Contains("=== DuelloPage ===", secondo.Run("tap btnRichiestaConfermaChiave"));
 
-                // Both hear the turn's track; each answers on its own screen.
+                // Both hear the track that the match record names; each answers the same wrong choice
+                // on its own screen and is shown that track.
                 Assert.Contains("sceltaMultiplaView3", DuelWaitFor("sceltaMultiplaView3", 20));
-                _app.Host.Execute("tap sceltaMultiplaView0");
+                var scelte = MusicDuello.App.DuelloModel.SceltaMultiplaList;
+                var nominata = scelte.Single(t => t.TracciaDaIndovinare);
+                var corretta = "lblTestoCorretto: Label \"" + nominata.TrackName + " (" + nominata.ArtistName + ")\"";
+                var sbagliata = "tap sceltaMultiplaView" + (scelte.IndexOf(nominata) + 1) % 4;
+                Assert.Contains(corretta, _app.Host.Execute(sbagliata));
                 Assert.Contains("sceltaMultiplaView3", secondo.RunUntil("wait 0.5", "sceltaMultiplaView3", 20));
-                secondo.Run("tap sceltaMultiplaView1");
+                Assert.Contains(corretta, secondo.Run(sbagliata));
 
                 // Each side sees the same result from its own side.
                 var mio = Regex.Match(DuelWaitFor("lblRisultatoDuello", 25), "lblRisultatoDuello: Label \"(\\d+) -  (\\d+)\"");

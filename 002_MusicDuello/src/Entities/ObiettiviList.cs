@@ -91,7 +91,7 @@ namespace MusicDuello.Entities
             Aggiungi("jollymaestro", d => d.Evento == Caratteristiche.PerGenereVocale && d.Valore >= 100000);
             // Duello
             Aggiungi("private", d => d.Evento == Caratteristiche.DuelloPrivato);
-            Aggiungi("rompighiaccioduello", d => d.Evento == Caratteristiche.DuelloUnoVsUno);
+            Aggiungi("rompighiaccioduello", d => d.FineDuello);
             Aggiungi("migliorabile", d => d.Evento == Caratteristiche.DuelloUnoVsUnoPareggiato);
             Aggiungi("cecchino", d => d.FineDuello && d.TracceIndovinate > 0 && d.TracceIndovinate >= Global.GlobalSettings.NumTracceDaRiconoscereDuello);
             Aggiungi("paperone", d => d.FineDuello && d.Punteggio > 92000);

@@ -28,7 +28,11 @@ namespace MusicDuello.Logica
 
         public ObiettiviList ObiettiviList
         {
-            get { return _obiettiviList; }
+            get
+            {
+                CaricaObiettiviSalvati();
+                return _obiettiviList;
+            }
         }
 
         /// <summary>
@@ -51,6 +55,15 @@ namespace MusicDuello.Logica
         public string UnisciObiettivi(string obiettivi1, string obiettivi2)
         {
             return Componi(Codici(obiettivi1).Concat(Codici(obiettivi2)));
+        }
+
+        /// <summary>
+        /// Marks as reached the objectives saved in the settings by this or an earlier run, so
+        /// that an objective is reached once only, Facebook player or not.
+        /// </summary>
+        private void CaricaObiettiviSalvati()
+        {
+            CaricaObiettivi(CrossSettings.Current.GetValueOrDefault("obiettivi", ""));
         }
 
         /// <summary>
@@ -89,6 +102,7 @@ namespace MusicDuello.Logica
                 Punteggio = punteggio
             };
 
+            CaricaObiettiviSalvati();
             var nuovi = new List<Obiettivo>();
             foreach (var obiettivo in _obiettiviList.Where(o => !o.Raggiunto))
             {

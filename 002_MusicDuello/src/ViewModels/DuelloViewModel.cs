@@ -1099,16 +1099,18 @@ namespace MusicDuello.ViewModels
                         Global.SettaRoutineAttuale("GameViewModel", "PlayTrack_run", "5");
 
                         
-                        // The answer slot is redrawn among the four choices until one has a
-                        // playable link. TrackUsate keeps a failed slot from being drawn twice.
-                        // The loop gives up after NumTracceDaMostrare slots.
+                        // The answer slot is the choice that the match record flags, so both
+                        // players guess the same track. Only when its link fails is another
+                        // drawn among the four choices, until one has a playable link.
+                        // TrackUsate keeps a failed slot from being drawn twice. The loop gives
+                        // up after NumTracceDaMostrare slots.
                         do
                         {
                             bool trovato = true;
                             do
                             {
                                 // rand.Next(0, 4) returns 0 to 3, one of the four choices.
-                                _tracciaCorretta = rand.Next(0, 4);
+                                _tracciaCorretta = TrackUsate.Count == 0 ? SceltaMultiplaList.IndexOf(SceltaMultiplaList.First(t => t.TracciaDaIndovinare)) : rand.Next(0, 4);
                                 trovato = !TrackUsate.Contains(_tracciaCorretta);
                             } while (!trovato);
                             TrackUsate.Add(_tracciaCorretta);

@@ -41,6 +41,7 @@ namespace MusicDuello.ViewModels
         private bool _cinquantaUsato;
         private bool _cinquantaTurno;
         private List<int> _scelteEliminate = new List<int>();
+        private List<string> _tracceSuonate = new List<string>();
         private int numErroriDownload;
         private DateTime _inizioLoading;
         private long tickStartMusic;
@@ -234,6 +235,7 @@ namespace MusicDuello.ViewModels
             _cinquantaUsato = false;
             CinquantaIsVisible = false;
             DettaglioPartitaList = new List<DettaglioPartita>();
+            _tracceSuonate = new List<string>();
             RisultatoGiocoIsVisible = false;
             ProblemiDiReteIsVisible = false;
             StartGameIsVisible = false;
@@ -316,15 +318,18 @@ namespace MusicDuello.ViewModels
             }
 
             Global.SettaRoutineAttuale("GameViewModel", "PlayTrack_run", "2");
-            // The track to guess is drawn first among those with a preview; the other three
-            // titles are drawn among the rest.
+            // The track to guess is drawn first among those with a preview, not yet played in
+            // this game while the page holds one; the other three titles are drawn among the rest.
             var conPreview = tracce.Where(t => !string.IsNullOrEmpty(t.MusicLink)).ToList();
             if (conPreview.Count == 0)
             {
                 VisualizzaProblemiRete();
                 return;
             }
+            if (conPreview.Any(t => !_tracceSuonate.Contains(t.Id)))
+                conPreview = conPreview.Where(t => !_tracceSuonate.Contains(t.Id)).ToList();
             TrackEnt daIndovinare = conPreview[rand.Next(0, conPreview.Count)];
+            _tracceSuonate.Add(daIndovinare.Id);
             var altre = tracce.Where(t => t != daIndovinare).OrderBy(t => rand.Next()).Take(Global.NumTracceDaMostrare - 1).ToList();
             _tracciaCorretta = rand.Next(0, Global.NumTracceDaMostrare);
             altre.Insert(_tracciaCorretta, daIndovinare);
