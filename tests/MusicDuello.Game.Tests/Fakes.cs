@@ -42,8 +42,8 @@ namespace MusicDuello.Game.Tests
             Global.Generi = new List<CodiceDescr> { new CodiceDescr("pop", "Pop") { MixRadio = true }, new CodiceDescr("rock", "Rock") { MixRadio = true } };
             Global.Artisti = new List<ArtistaEnt>();
             Global.SuoniAttivi = false;
-            MusicDuello.App.ObiettiviGioco = new MusicDuello.Logica.Obiettivi();
             Plugin.Settings.CrossSettings.Current.Remove("obiettivi");
+            MusicDuello.App.ObiettiviGioco = new MusicDuello.Logica.Obiettivi();
         }
     }
 

@@ -26,13 +26,18 @@ namespace MusicDuello.Logica
 
         private ObiettiviList _obiettiviList = new ObiettiviList();
 
+        /// <summary>
+        /// The objectives saved in the settings by an earlier run start as reached, so that an
+        /// objective is reached once only, Facebook player or not.
+        /// </summary>
+        public Obiettivi()
+        {
+            CaricaObiettivi(CrossSettings.Current.GetValueOrDefault("obiettivi", ""));
+        }
+
         public ObiettiviList ObiettiviList
         {
-            get
-            {
-                CaricaObiettiviSalvati();
-                return _obiettiviList;
-            }
+            get { return _obiettiviList; }
         }
 
         /// <summary>
@@ -55,15 +60,6 @@ namespace MusicDuello.Logica
         public string UnisciObiettivi(string obiettivi1, string obiettivi2)
         {
             return Componi(Codici(obiettivi1).Concat(Codici(obiettivi2)));
-        }
-
-        /// <summary>
-        /// Marks as reached the objectives saved in the settings by this or an earlier run, so
-        /// that an objective is reached once only, Facebook player or not.
-        /// </summary>
-        private void CaricaObiettiviSalvati()
-        {
-            CaricaObiettivi(CrossSettings.Current.GetValueOrDefault("obiettivi", ""));
         }
 
         /// <summary>
@@ -102,7 +98,6 @@ namespace MusicDuello.Logica
                 Punteggio = punteggio
             };
 
-            CaricaObiettiviSalvati();
             var nuovi = new List<Obiettivo>();
             foreach (var obiettivo in _obiettiviList.Where(o => !o.Raggiunto))
             {
