@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using Android.App;
 using Android.OS;
@@ -41,9 +42,10 @@ namespace AndroidHost {
 			=> ActivityThread.SafeTypes (app).FirstOrDefault (t => t.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true);
 
 		/// <summary>Boots the host on the calling thread (it becomes the main thread) and launches the app; answers the first screen.</summary>
-		public string Start ()
+		public string Start () => OnMainThread (Boot);
+
+		string Boot ()
 		{
-			Looper.PrepareMainLooper ();
 			ReadManifest ();
 			// Android gives the app its data folders: the user's folders that .NET names exist.
 			foreach (var folder in new [] { Environment.SpecialFolder.ApplicationData, Environment.SpecialFolder.LocalApplicationData })
@@ -69,14 +71,32 @@ namespace AndroidHost {
 		}
 
 		/// <summary>Lets the app run for a while (what happens between two commands).</summary>
-		public void Pump (int millis) => Looper.MainLooper.Run (millis, millis, () => Ended);
+		public void Pump (int millis) => OnMainThread (() => { Looper.MainLooper.Run (millis, millis, () => Ended); return true; });
 
 		void Settle (int quiet, int max) => Looper.MainLooper.Run (quiet, max, () => Ended);
 
 		public void Stop () => quit = true;
 
 		/// <summary>Carries out one typed command and answers the screen after it.</summary>
-		public string Execute (string command)
+		public string Execute (string command) => OnMainThread (() => Command (command));
+
+		/// <summary>
+		/// Runs a call of the host's driver with the calling thread as the main thread, so that the app's
+		/// awaits resume on the looper (a test runner may call from a new thread each time), and gives
+		/// that thread back its own SynchronizationContext after.
+		/// </summary>
+		T OnMainThread<T> (Func<T> call)
+		{
+			var caller = SynchronizationContext.Current;
+			Looper.PrepareMainLooper ();
+			try {
+				return call ();
+			} finally {
+				SynchronizationContext.SetSynchronizationContext (caller);
+			}
+		}
+
+		string Command (string command)
 		{
 			var parts = (command ?? "").Trim ().Split (new [] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
 			if (parts.Length == 0)

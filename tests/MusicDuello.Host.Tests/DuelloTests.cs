@@ -29,11 +29,11 @@ namespace MusicDuello.Host.Tests
                 Assert.Contains("=== DuelloStartupPage ===", DuelTap("imgDuello", "=== DuelloStartupPage ==="));
                 Assert.Contains("=== DuelloPage ===", _app.Host.Execute("tap btnInizioSfida"));
                 // The robot steps in after a few polls, then the countdown and the track's preview.
-                var gioco = DuelWaitFor("sceltaMultiplaView3", 20);
+                var gioco = WaitFor("sceltaMultiplaView3", 20);
                 Assert.Contains("sceltaMultiplaView3", gioco);
                 Assert.Matches("♪ playing .*\\.(wav|mp3)", gioco);
                 _app.Host.Execute("tap sceltaMultiplaView0");
-                var risultato = DuelWaitFor("lblRisultatoDuello", 25);
+                var risultato = WaitFor("lblRisultatoDuello", 25);
                 Assert.Contains("lblAvversarioRisultato: Label \"Traccia 1 di 1", risultato);
                 Assert.Contains("lblPuntiAssegnati: Label", risultato);
                 Assert.Equal(partite + 1, Global.UserInfo.PartiteVinte + Global.UserInfo.PartitePareggiate + Global.UserInfo.PartitePerse);
@@ -72,7 +72,7 @@ namespace MusicDuello.Host.Tests
 
                 // Both hear the track that the match record names; each answers the same wrong choice
                 // on its own screen and is shown that track.
-                Assert.Contains("sceltaMultiplaView3", DuelWaitFor("sceltaMultiplaView3", 20));
+                Assert.Contains("sceltaMultiplaView3", WaitFor("sceltaMultiplaView3", 20));
                 var scelte = MusicDuello.App.DuelloModel.SceltaMultiplaList;
                 var nominata = scelte.Single(t => t.TracciaDaIndovinare);
                 var corretta = "lblTestoCorretto: Label \"" + nominata.TrackName + " (" + nominata.ArtistName + ")\"";
@@ -82,7 +82,7 @@ namespace MusicDuello.Host.Tests
                 Assert.Contains(corretta, secondo.Run(sbagliata));
 
                 // Each side sees the same result from its own side.
-                var mio = Regex.Match(DuelWaitFor("lblRisultatoDuello", 25), "lblRisultatoDuello: Label \"(\\d+) -  (\\d+)\"");
+                var mio = Regex.Match(WaitFor("lblRisultatoDuello", 25), "lblRisultatoDuello: Label \"(\\d+) -  (\\d+)\"");
                 var suo = Regex.Match(secondo.RunUntil("wait 1", "lblRisultatoDuello", 25), "lblRisultatoDuello: Label \"(\\d+) -  (\\d+)\"");
                 Assert.True(mio.Success && suo.Success);
                 Assert.Equal(mio.Groups[1].Value, suo.Groups[2].Value);
@@ -106,7 +106,7 @@ namespace MusicDuello.Host.Tests
                 _app.Host.Execute("tap btnEntraPartita");
                 _app.Host.Execute("type txtInserisciChiave 00000");
                 _app.Host.Execute("tap btnRichiestaConfermaChiave");
-                Assert.Contains("btnPartitaPrivataNonTrovata", DuelWaitFor("btnPartitaPrivataNonTrovata", 10));
+                Assert.Contains("btnPartitaPrivataNonTrovata", WaitFor("btnPartitaPrivataNonTrovata", 10));
                 Assert.Contains("=== DuelloStartupPage ===", _app.Host.Execute("tap btnPartitaPrivataNonTrovata"));
             }
             finally { BackToMenu(); }
@@ -138,11 +138,11 @@ namespace MusicDuello.Host.Tests
         private string DuelTap(string tile, string page)
         {
             var screen = _app.Host.Execute("tap " + tile);
-            return screen.Contains(page) ? screen : DuelWaitFor(page, 20);
+            return screen.Contains(page) ? screen : WaitFor(page, 20);
         }
 
         /// <summary>Lets the app run until the screen shows the text (or the seconds pass); answers that screen.</summary>
-        private string DuelWaitFor(string text, int seconds)
+        private string WaitFor(string text, int seconds)
         {
             var tempo = Stopwatch.StartNew();
             string screen;

@@ -18,6 +18,17 @@ namespace MusicDuello.Host.Tests
                 _app.Host.Pump(100);
         }
 
+        /// <summary>Looks again while the page says that the online ranking is loading (the cloud answers in the background).</summary>
+        private string ClassificaCaricata(string screen)
+        {
+            for (int i = 0; i < 40 && screen.Contains("Caricamento della classifica online"); i++)
+            {
+                _app.Host.Pump(250);
+                screen = _app.Host.Screen;
+            }
+            return screen;
+        }
+
         [Fact]
         public void Game_AGenreGameRunsToItsEnd_ScoredSavedLocallyAndToTheCloudWithItsDetail()
         {
@@ -65,7 +76,9 @@ namespace MusicDuello.Host.Tests
                 Assert.Equal(on, CrossSettings.Current.GetValueOrDefault(key, !on));
             }
             _app.Host.Execute("type txtPlayerName Giocatore7");
-            Assert.Contains("[dialog] ", _app.Host.Execute("tap btnConfermaPlayerName"));
+            // The name is saved to the cloud before the alert shows.
+            _app.Host.Execute("tap btnConfermaPlayerName");
+            Assert.Contains("[dialog] ", WaitFor("[dialog] ", 10));
             _app.Host.Execute("answer Ok");
             Assert.Equal("Giocatore7", CrossSettings.Current.GetValueOrDefault("playername", ""));
             Assert.Contains(Directory.GetFiles(Path.Combine(_app.Folder, "cloud", "Device")), f => File.ReadAllText(f).Contains("Giocatore7"));
@@ -89,8 +102,8 @@ namespace MusicDuello.Host.Tests
             Assert.Contains("=== SceltaGenereClassificaPage ===", _app.Host.Execute("tap btnScegliGenere"));
             var sceltaGenere = _app.Host.Execute("tap Rock");
             Assert.Contains("btnScegliGenere: Button [Rock]", sceltaGenere);
-            var unaClassifica = _app.Host.Execute("tap btnVoce");
-            var altraClassifica = _app.Host.Execute(unaClassifica.Contains("btnClassificheLocali:") ? "tap btnClassificheLocali" : "tap btnClassificheRete");
+            var unaClassifica = ClassificaCaricata(_app.Host.Execute("tap btnVoce"));
+            var altraClassifica = ClassificaCaricata(_app.Host.Execute(unaClassifica.Contains("btnClassificheLocali:") ? "tap btnClassificheLocali" : "tap btnClassificheRete"));
             var locale = unaClassifica.Contains("btnClassificheLocali:") ? unaClassifica : altraClassifica;
             var online = unaClassifica.Contains("btnClassificheLocali:") ? altraClassifica : unaClassifica;
             Assert.Contains("\"Locale1\"", locale);
@@ -98,7 +111,7 @@ namespace MusicDuello.Host.Tests
             Assert.Contains("\"Rivale9\"", online);
             Assert.DoesNotContain("\"Locale1\"", online);
             // The same genre by multiple choice has neither.
-            Assert.DoesNotContain("\"Rivale9\"", _app.Host.Execute("tap btnScelta"));
+            Assert.DoesNotContain("\"Rivale9\"", ClassificaCaricata(_app.Host.Execute("tap btnScelta")));
             BackToMenu();
         }
 

@@ -30,10 +30,14 @@ namespace Android.OS {
 		/// <summary>Raised on the main thread each time the queue has nothing due (MessageQueue.IdleHandler).</summary>
 		public event Action Idle;
 
-		/// <summary>Makes the calling thread the main thread, with a SynchronizationContext that posts here.</summary>
+		/// <summary>
+		/// Makes the calling thread the main thread, with a SynchronizationContext that posts here. A later
+		/// call keeps the looper and its queue and hands them to the calling thread (the host's driver).
+		/// </summary>
 		public static void PrepareMainLooper ()
 		{
-			main = new Looper { Thread = System.Threading.Thread.CurrentThread };
+			main ??= new Looper ();
+			main.Thread = System.Threading.Thread.CurrentThread;
 			SynchronizationContext.SetSynchronizationContext (new LooperSynchronizationContext (main));
 		}
 
