@@ -142,11 +142,14 @@ namespace MusicDuello.Host.Tests
         }
 
         /// <summary>Lets the app run until the screen shows the text (or the seconds pass); answers that screen.</summary>
-        private string WaitFor(string text, int seconds)
+        private string WaitFor(string text, int seconds) => WaitUntil(screen => screen.Contains(text), seconds);
+
+        /// <summary>Lets the app run until the screen meets the condition (or the seconds pass); answers that screen.</summary>
+        private string WaitUntil(Func<string, bool> condition, int seconds)
         {
             var tempo = Stopwatch.StartNew();
             string screen;
-            while (!(screen = _app.Host.Screen).Contains(text) && tempo.Elapsed.TotalSeconds < seconds)
+            while (!condition(screen = _app.Host.Screen) && tempo.Elapsed.TotalSeconds < seconds)
                 _app.Host.Pump(250);
             return screen;
         }

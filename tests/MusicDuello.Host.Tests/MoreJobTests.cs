@@ -20,14 +20,9 @@ namespace MusicDuello.Host.Tests
 
         /// <summary>Looks again while the page says that the online ranking is loading (the cloud answers in the background).</summary>
         private string ClassificaCaricata(string screen)
-        {
-            for (int i = 0; i < 40 && screen.Contains("Caricamento della classifica online"); i++)
-            {
-                _app.Host.Pump(250);
-                screen = _app.Host.Screen;
-            }
-            return screen;
-        }
+            => screen.Contains(CaricamentoOnline) ? WaitUntil(s => !s.Contains(CaricamentoOnline), 10) : screen;
+
+        private const string CaricamentoOnline = "Caricamento della classifica online";
 
         [Fact]
         public void Game_AGenreGameRunsToItsEnd_ScoredSavedLocallyAndToTheCloudWithItsDetail()
