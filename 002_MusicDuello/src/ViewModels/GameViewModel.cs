@@ -326,8 +326,9 @@ namespace MusicDuello.ViewModels
                 VisualizzaProblemiRete();
                 return;
             }
-            if (conPreview.Any(t => !_tracceSuonate.Contains(t.Id)))
-                conPreview = conPreview.Where(t => !_tracceSuonate.Contains(t.Id)).ToList();
+            var nonSuonate = conPreview.Where(t => !_tracceSuonate.Contains(t.Id)).ToList();
+            if (nonSuonate.Count > 0)
+                conPreview = nonSuonate;
             TrackEnt daIndovinare = conPreview[rand.Next(0, conPreview.Count)];
             _tracceSuonate.Add(daIndovinare.Id);
             var altre = tracce.Where(t => t != daIndovinare).OrderBy(t => rand.Next()).Take(Global.NumTracceDaMostrare - 1).ToList();
