@@ -63,7 +63,10 @@ namespace MusicDuello.Host.Tests
                 Assert.Contains("=== DuelloStartupPage ===", secondo.RunUntil("tap imgDuello", "=== DuelloStartupPage ===", 20));
 
                 DuelTap("imgDuello", "=== DuelloStartupPage ===");
-                var chiave = Regex.Match(_app.Host.Execute("tap btnCreaPartita"), "lblChiavePartita: Label \"(\\d{5})\"").Groups[1].Value;
+                // The key shows once the cloud has answered the match's creation.
+                const string chiaveMostrata = "lblChiavePartita: Label \"(\\d{5})\"";
+                _app.Host.Execute("tap btnCreaPartita");
+                var chiave = Regex.Match(WaitUntil(s => Regex.IsMatch(s, chiaveMostrata), 20), chiaveMostrata).Groups[1].Value;
                 Assert.NotEqual("", chiave);
 
                 secondo.Run("tap btnEntraPartita");

@@ -1985,8 +1985,6 @@ namespace MusicDuello.ViewModels
             // This ends a running AttesaAvversario loop on its next poll.
             bloccaRicerca = true;
             StopTrack();
-            if (duelloLocalRobot != null)
-                await duelloLocalRobot.FineGioco();
 
             swErroreDownload = false;
             _bonus30 = false;
@@ -2033,6 +2031,8 @@ namespace MusicDuello.ViewModels
             NessunAvversarioIsVisible = false;
             BusyIndicator = false;
             GC.Collect(3);
+            if (duelloLocalRobot != null)
+                await duelloLocalRobot.FineGioco();
         }
 
         /// <summary>
