@@ -133,9 +133,12 @@ namespace MusicDuello.Game.Tests
             Assert.Equal(0, obiettivi.ControllaObiettivoPartita(Caratteristiche.PerGenereScelta, 1000, 0, Global.Generi[0]));
             Assert.Equal(0, Global.UserInfo.PuntiClassifica);
 
-            // A lost duel comes as a drawn one: the first duel is played, and saved beside the earlier objective.
-            Assert.Equal(2, obiettivi.ControllaObiettivoPartita(Caratteristiche.DuelloUnoVsUnoPareggiato, 0, 5, null, 1, 0, 30000));
-            Assert.Equal("rompighiaccio;rompighiaccioduello;migliorabile", CrossSettings.Current.GetValueOrDefault("obiettivi", ""));
+            // A lost duel is the first duel played, saved beside the earlier objective; a drawn one then reaches
+            // its own, and the 200 points of the first make the first ranking step.
+            Assert.Equal(1, obiettivi.ControllaObiettivoPartita(Caratteristiche.SconfittaDuello, 0, 5, null, 1, 0, 30000));
+            Assert.Equal("rompighiaccio;rompighiaccioduello", CrossSettings.Current.GetValueOrDefault("obiettivi", ""));
+            Assert.Equal(2, obiettivi.ControllaObiettivoPartita(Caratteristiche.DuelloUnoVsUnoPareggiato, 0, 5, null, 2, 0, 30000));
+            Assert.Equal("rompighiaccio;rompighiaccioduello;migliorabile;scalatoreprovetto", CrossSettings.Current.GetValueOrDefault("obiettivi", ""));
         }
 
         [Fact]
@@ -181,6 +184,29 @@ namespace MusicDuello.Game.Tests
             var salvato = (Dictionary<string, List<PunteggioItem>>)Ambiente.Create.Storage.Dati["ClassificheLocali"];
             Assert.Equal(3, salvato["modscelta-pop"].Count);
             Assert.Single(salvato["modvoce-pop"]);
+            // The best score of all, whenever it was saved.
+            Assert.Equal(9000, classifica.PunteggioMassimo());
+
+            // The online board, then the local one again: the local board shows.
+            classifica.VisualizzaClassificheRete();
+            classifica.VisualizzaClassificheLocali();
+            Assert.True(classifica.ClassificaSingolaIsVisible);
+        }
+
+        [Fact]
+        public async Task Robot_FermatoDaResetNonRispondePiuEIlSuccessivoNonEVuoto()
+        {
+            var robot = new DuelloLocalRobotViewModel();
+            var partita = new DuelloOnLine { Guid = "g1", PlayerIdHome = "dev1", PlayerNameHome = "Giocatore1", MatchStatusHome = "startup" };
+            // Each new match rolls whether the last robot is used again (4 times in 10).
+            for (int i = 0; i < 10; i++)
+            {
+                await robot.InizializzaRobot(partita);
+                Assert.Equal("dev1_lr", robot.PartitaRobot.PlayerIdHome);
+                robot.Reset();
+                // The duel was left before the robot answered: its answer is not given.
+                await robot.AttendiRiconoscimentoRobot(10);
+            }
         }
     }
 }

@@ -24,6 +24,10 @@ namespace MusicDuello.Host.Tests
 
         private const string CaricamentoOnline = "Caricamento della classifica online";
 
+        /// <summary>What the banner grid of the page on top holds.</summary>
+        private static System.Collections.Generic.IList<View> Banner()
+            => ((Grid)MusicDuello.App.Current.MainPage.Navigation.ModalStack.Last().FindByName("banner")).Children;
+
         [Fact]
         public void Game_AGenreGameRunsToItsEnd_ScoredSavedLocallyAndToTheCloudWithItsDetail()
         {
@@ -51,6 +55,10 @@ namespace MusicDuello.Host.Tests
             var dettaglio = _app.Host.Execute("tap btnDettaglioPartita");
             Assert.Contains("=== DettaglioPartitaPage ===", dettaglio);
             Assert.Equal(n - 1, dettaglio.Split("CheckBox checked").Length - 1);
+            // One banner ad on a page, however often it appears (back on the game's board, past a dialog that may be on top).
+            Assert.Single(Banner());
+            for (int i = 0; i < 3 && !_app.Host.Execute("back").Contains("=== Game ==="); i++) { }
+            Assert.Single(Banner());
             BackToMenu();
         }
 
@@ -124,8 +132,13 @@ namespace MusicDuello.Host.Tests
             settings.AddOrUpdateValue("sfidagiornaliera_descrizione", "Gioca 1 partita entro 2 ore");
             _app.Host.Execute("resume");
             MenuPronto();
-            _app.Host.Execute("tap imgObiettivi");
+            // Two quick taps on the tile open the page once.
+            var menu = ((NavigationPage)MusicDuello.App.Current.MainPage).CurrentPage;
+            var tile = (View)menu.FindByName("imgObiettivi");
+            var tap = tile.GestureRecognizers.OfType<TapGestureRecognizer>().Single();
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => { tap.SendTapped(tile); tap.SendTapped(tile); });
             var screen = _app.Host.Execute("wait 1");
+            Assert.Single(menu.Navigation.ModalStack);
             Assert.Contains("tabs: [Obiettivi] Sfida giornaliera", screen);
             var obiettivi = screen.Substring(0, screen.IndexOf("tabSfidaGiornaliera"));
             int raggiunti = MusicDuello.App.ObiettiviGioco.ContaObiettivi();

@@ -75,6 +75,24 @@ namespace MusicDuello.Views.Tests
             }
         }
 
+        [Fact]
+        public void Controlli_IlBottoneAlzaClickAlSuoClickEIlRaggioDellaGrigliaNonToccaIlTag()
+        {
+            Avvia();
+            var bottone = new CustomButton();
+            int click = 0;
+            bottone.Click += (o, e) => click++;
+            ((IButtonController)bottone).SendClicked();
+            Assert.Equal(1, click);
+
+            var griglia = new CustomGrid();
+            Assert.Equal(0f, griglia.CornerRadius);
+            griglia.Tag = "banner";
+            griglia.CornerRadius = 8;
+            Assert.Equal("banner", griglia.Tag);
+            Assert.Equal(8f, griglia.CornerRadius);
+        }
+
         sealed class LocaleItaliano : ILocale
         {
             public string GetCurrent() => "it-IT";

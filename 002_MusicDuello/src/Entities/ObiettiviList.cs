@@ -50,7 +50,7 @@ namespace MusicDuello.Entities
 
         public bool PartitaSingola => Evento == Caratteristiche.PerGenereScelta || Evento == Caratteristiche.PerGenereVocale;
 
-        public bool FineDuello => Evento == Caratteristiche.DuelloUnoVsUno || Evento == Caratteristiche.DuelloUnoVsUnoPareggiato;
+        public bool FineDuello => Evento == Caratteristiche.DuelloUnoVsUno || Evento == Caratteristiche.DuelloUnoVsUnoPareggiato || Evento == Caratteristiche.SconfittaDuello;
 
         /// <summary>
         /// True for the genre code ("pop", "rock") or "*all" for the complete game, whose code is "ALL".

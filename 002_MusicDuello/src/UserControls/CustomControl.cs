@@ -9,7 +9,8 @@ namespace MusicDuello.UserControls
     public class CustomButton : Button, ICustomContentView
     {
         /// <summary>
-        /// Raised by the tap recognizer added in the constructor, not by Button.Clicked.
+        /// Raised by Button.Clicked: on a device the native button takes the touch, so the tap
+        /// recognizer added in the constructor does not fire.
         /// </summary>
         public event Global.ClickHandler Click;
         // Create new bindable property object to store Tag
@@ -17,11 +18,10 @@ namespace MusicDuello.UserControls
 
         public CustomButton()
         {
-            // Each control attaches its own TapGestureRecognizer, and that recognizer is the only
-            // source of Click. Without it, Click is never raised.
             TapGestureRecognizer tap = new TapGestureRecognizer();
             tap.Tapped += Btn_Clicked;
             this.GestureRecognizers.Add(tap);
+            this.Clicked += Btn_Clicked;
         }
 
         /// <summary>
@@ -83,6 +83,7 @@ namespace MusicDuello.UserControls
         public event Global.ClickHandler Click;
         // Create new bindable property object to store Tag
         public static readonly BindableProperty TagProperty = BindableProperty.Create(nameof(Tag), typeof(object), typeof(CustomImage), null, BindingMode.TwoWay);
+        public static readonly BindableProperty CornerRadiusProperty = BindableProperty.Create(nameof(CornerRadius), typeof(float), typeof(CustomGrid), 0f);
 
         public CustomGrid()
         {
@@ -105,8 +106,8 @@ namespace MusicDuello.UserControls
         }
         public float CornerRadius
         {
-            get { return (float)GetValue(TagProperty); }
-            set { SetValue(TagProperty, value); }
+            get { return (float)GetValue(CornerRadiusProperty); }
+            set { SetValue(CornerRadiusProperty, value); }
         }
     }
 

@@ -93,8 +93,8 @@ namespace MusicDuello.ViewModels {
             }
             if (Global.Artisti != null)
             {
-                // The second OrderBy replaces the first, so artists end up sorted by Nome only.
-                foreach (var genere in App.GameModel.Artisti.OrderBy((a) => a.Tipo).OrderBy((a) => a.Nome))
+                // Grouped by Tipo, then sorted by Nome within each group.
+                foreach (var genere in App.GameModel.Artisti.OrderBy((a) => a.Tipo).ThenBy((a) => a.Nome))
                 {
                     codiceDescr = new CodiceDescr(genere.Key, genere.Nome);
                     codiceDescr.GenereImage = genere.Image;
@@ -175,8 +175,8 @@ namespace MusicDuello.ViewModels {
         }
 
         /// <summary>
-        /// Returns the highest first-entry score across both modes and every genre; zero when no
-        /// list has entries.
+        /// Returns the highest score across both modes and every genre; zero when no list has
+        /// entries.
         /// </summary>
         public decimal PunteggioMassimo()
         {
@@ -187,12 +187,10 @@ namespace MusicDuello.ViewModels {
             {
                 keyClassficaLocale = "modvoce" + "-" + g.Codice;
                 _classificheList.TryGetValue(keyClassficaLocale, out _singolaClassificaList);
-                // Only the first stored entry of each list is compared, and lists are kept in
-                // insertion order, so this is the first score saved per key rather than the sorted
-                // best.
+                // Lists are kept in insertion order, so each one's best is looked for in all of it.
                 if (_singolaClassificaList != null && _singolaClassificaList.Count > 0 &&
-                    _singolaClassificaList.ElementAt(0).Punteggio > pMax)
-                    pMax = _singolaClassificaList.ElementAt(0).Punteggio;
+                    _singolaClassificaList.Max((p) => p.Punteggio) > pMax)
+                    pMax = _singolaClassificaList.Max((p) => p.Punteggio);
             }
 
             foreach (var g in ElencoGeneri)
@@ -200,8 +198,8 @@ namespace MusicDuello.ViewModels {
                 keyClassficaLocale = "modscelta" + "-" + g.Codice;
                 _classificheList.TryGetValue(keyClassficaLocale, out _singolaClassificaList);
                 if (_singolaClassificaList != null && _singolaClassificaList.Count > 0 &&
-                    _singolaClassificaList.ElementAt(0).Punteggio > pMax)
-                    pMax = _singolaClassificaList.ElementAt(0).Punteggio;
+                    _singolaClassificaList.Max((p) => p.Punteggio) > pMax)
+                    pMax = _singolaClassificaList.Max((p) => p.Punteggio);
             }
 
             return pMax;
@@ -400,6 +398,7 @@ namespace MusicDuello.ViewModels {
         {
             CreaClassificaLocale();
             ClassificaVuotaIsVisible = _classificaSingola == null || _classificaSingola.Count == 0;
+            ClassificaSingolaIsVisible = true;
             ClassificheLocaliSceltaIsVisible = true;
             ClassificheReteSceltaIsVisible = false;
             NotifyPropertyChanged("ClassificaSingola");

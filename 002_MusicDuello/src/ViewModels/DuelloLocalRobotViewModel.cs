@@ -54,13 +54,12 @@ namespace MusicDuello.ViewModels {
                 // skill 9 never misses and 6 misses 3 times in 10.
                 bravura = x.Next(6, 10);
                 _localRobot.PlayerId = Global.UserInfo.DeviceId + "_lr";
-                var y = new Random();
                 // Drawn over twice the list size, so about half the time the robot gets a random
                 // "Player" name instead of a listed player.
-                int index = y.Next(0, Global.ElencoPlayerRobot.Count*2);
+                int index = x.Next(0, Global.ElencoPlayerRobot.Count*2);
                 if (index > Global.ElencoPlayerRobot.Count - 1)
                 {
-                    _localRobot.PlayerName = "Player" + new Random().Next(100000000, 999999999);
+                    _localRobot.PlayerName = "Player" + x.Next(100000000, 999999999);
                     _localRobot.PlayerFacebook = false;
                 }
                 else
@@ -74,6 +73,7 @@ namespace MusicDuello.ViewModels {
             {
                 _localRobot.TuoiPunti = 0;
                 _localRobot.TuoProgrPartita = 0;
+                _localRobot.TueCanzoniIndovinate = 0;
             }
 
             _partitaTua = CreaDuelloOnLine("startup");
@@ -127,9 +127,7 @@ namespace MusicDuello.ViewModels {
                 {
                     partita.MatchStatusAway = _partitaAvversario.MatchStatusHome;
                     partita.PlayerIdAway = _partitaAvversario.PlayerIdHome;
-                    // At startup the away name is filled with the opponent's player id; game and
-                    // end use the real name.
-                    partita.PlayerNameAway = _partitaAvversario.PlayerIdHome;
+                    partita.PlayerNameAway = _partitaAvversario.PlayerNameHome;
                     partita.TracceGioco = _partitaAvversario.TracceGioco;
                 }
 
@@ -170,7 +168,7 @@ namespace MusicDuello.ViewModels {
 
         /// <summary>
         /// Waits until the robot's random answer time (1000 to 9499 ms) has passed from the round
-        /// start, then guesses right or wrong by skill.
+        /// start, then guesses right or wrong by skill, unless Reset has stopped the robot.
         /// </summary>
         public async Task AttendiRiconoscimentoRobot(double tempoGiaTrascorso)
         {
@@ -181,7 +179,8 @@ namespace MusicDuello.ViewModels {
             _tempoImpiegatoDalRobot = x.Next(1000, 9500);
             if (_tempoImpiegatoDalRobot > atGiaTrascorso)
                 await Task.Delay(new TimeSpan(0, 0, 0, 0, _tempoImpiegatoDalRobot - atGiaTrascorso));
-            x = new Random();
+            if (bloccaRobot)
+                return;
             if (x.Next(0, 10) > bravura)
                 VerificaSceltaMultipla(-1);
             else
@@ -215,8 +214,6 @@ namespace MusicDuello.ViewModels {
             // A wrong answer costs 500 only when more than 500 points are held, so the score never
             // drops below 1 from this path.
             if (_localRobot.TuoiPunti > 500) _localRobot.TuoiPunti -= 500;
-            // Wrong answers also increment the guessed-songs count, so it counts answered rounds.
-            _localRobot.TueCanzoniIndovinate += 1;
         }
 
         /// <summary>
@@ -268,7 +265,8 @@ namespace MusicDuello.ViewModels {
 
         public void Reset()
         {
-            _localRobot = new LocalRobotInfo();
+            // No robot is left to reuse: the next InizializzaRobot draws a new one.
+            _localRobot = null;
             _partitaAvversario = null;
             _partitaTua = null;
             SceltaMultiplaList = new ObservableCollection<TracceSfidaItem>();

@@ -1076,7 +1076,7 @@ namespace MusicDuello.ViewModels
                                 if (_sceltaMultiplaList.ElementAt(j).RandTrack < _musicTracksArtist.Count())
                                     elemRandom = _sceltaMultiplaList.ElementAt(j).RandTrack;
                                 else
-                                    elemRandom = _sceltaMultiplaList.Count() - 1;
+                                    elemRandom = _musicTracksArtist.Count() - 1;
                                 _musicTrack = _musicTracksArtist.ElementAt(elemRandom);
                             }
                             else
@@ -1084,7 +1084,7 @@ namespace MusicDuello.ViewModels
                                 if (_sceltaMultiplaList.ElementAt(j).RandTrack < _musicTracks.Count())
                                     elemRandom = _sceltaMultiplaList.ElementAt(j).RandTrack;
                                 else
-                                    elemRandom = _sceltaMultiplaList.Count() - 1;
+                                    elemRandom = _musicTracks.Count() - 1;
                                 _musicTrack = _musicTracks.ElementAt(elemRandom);
                             }
 
@@ -1161,7 +1161,7 @@ namespace MusicDuello.ViewModels
 
 
                         // Every slot was tried without a playable link, so the turn cannot go on.
-                        swErroreDownload = TrackUsate.Count == Global.NumTracceDaMostrare;
+                        swErroreDownload = swErroreDownload && TrackUsate.Count == Global.NumTracceDaMostrare;
                         if (swErroreDownload)
                         {
                             VisualizzaProblemiRete();
@@ -1225,6 +1225,8 @@ namespace MusicDuello.ViewModels
                     {
                         VisualizzaProblemiRete();
                         swErroreDownload = true;
+                        // The turn stops here: no track list, or the previous page's, to name the choices from.
+                        throw;
                     }
                     Global.SettaRoutineAttuale("GameViewModel", "LetturaTracceMusicali", "2", _musicTracks.Count.ToString());
                     if (_musicTracks.Count == 0)
@@ -1243,9 +1245,9 @@ namespace MusicDuello.ViewModels
 
         /// <summary>
         /// Each failure drops the service and retries the same turn. Failures 1 and 2 retry, and
-        /// the third stops the match with a network message.
+        /// the third, or a retry that fails, stops the match with a network message.
         /// </summary>
-        private void MediaService_DownloadError(object sender, EventArgs e)
+        private async void MediaService_DownloadError(object sender, EventArgs e)
         {
             _musicService.DownloadError -= MediaService_DownloadError;
             _musicService = null;
@@ -1253,7 +1255,14 @@ namespace MusicDuello.ViewModels
 
             if (numErroriDownload < 3)
             {
-                PlayTrack_run(true);
+                try
+                {
+                    await PlayTrack_run(true);
+                }
+                catch
+                {
+                    VisualizzaProblemiRete(true);
+                }
             }
             else
                 VisualizzaProblemiRete(true);
@@ -1271,7 +1280,7 @@ namespace MusicDuello.ViewModels
 
             // A download that took too long ends the match for both sides, and the home records
             // are removed from the cloud.
-            if (span.Seconds > Global.NumSecondiMaxDownload)
+            if (span.TotalSeconds > Global.NumSecondiMaxDownload)
             {
                 Reset(true);
                 PulisciCloud(TipoPuliziaCloud.SoloHome);
@@ -1329,7 +1338,7 @@ namespace MusicDuello.ViewModels
                     }
                     catch
                     {
-
+                        VisualizzaProblemiRete(true);
                     }
                 }
                 else
@@ -1676,7 +1685,7 @@ namespace MusicDuello.ViewModels
                 Global.UserInfo.PartitePerse++;
                 PartiteConsecutiveVinte = 0;
                 puntiAssegnati = 2;
-                App.ObiettiviGioco.ControllaObiettivoPartita(Caratteristiche.DuelloUnoVsUnoPareggiato, 0, tracceIndovinate, null, _partiteConsecutive, _partiteConsecutiveVinte, _partitaInCorso.PunteggioHome);
+                App.ObiettiviGioco.ControllaObiettivoPartita(Caratteristiche.SconfittaDuello, 0, tracceIndovinate, null, _partiteConsecutive, _partiteConsecutiveVinte, _partitaInCorso.PunteggioHome);
             }
 
 

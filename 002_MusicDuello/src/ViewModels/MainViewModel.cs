@@ -316,7 +316,7 @@ namespace MusicDuello.ViewModels
                     EndSupportText = Global.GlobalSettings.EndSupportNote_It;
                 } else
                 {
-                    EndSupportText = EndSupportText = Global.GlobalSettings.EndSupportNote_It;
+                    EndSupportText = Global.GlobalSettings.EndSupportNote_En;
                 }                
                 EndSupportIsVisible = true;
             }
@@ -913,7 +913,7 @@ namespace MusicDuello.ViewModels
 
             SalvataggioStatisticheInLocale();
 
-            if (Global.UserInfo.StringaObiettivi != null || Global.UserInfo.StringaObiettivi != "")
+            if (Global.UserInfo.StringaObiettivi != null && Global.UserInfo.StringaObiettivi != "")
             {
                 App.ObiettiviGioco.CaricaObiettivi(Global.UserInfo.StringaObiettivi);
                 App.ObiettiviGioco.SalvaObiettivi();

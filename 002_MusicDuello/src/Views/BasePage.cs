@@ -18,10 +18,11 @@ namespace MusicDuello.Views
         private Grid banner;
         private void BasePage_Appearing(object sender, EventArgs e)
         {
-            // Only pages whose XAML has a Grid named "banner" get an ad. Any other element with
-            // that name makes this cast throw.
+            // Only pages whose XAML has a Grid named "banner" get an ad, once: a page that appears
+            // again, or that put its own ad in the grid, keeps the ad it has. Any other element
+            // with that name makes this cast throw.
             banner = (Grid)this.FindByName("banner");
-            if (banner!= null && Common.Global.GlobalSettings.AdMob.BannerAbilitato)
+            if (banner!= null && banner.Children.Count == 0 && Common.Global.GlobalSettings.AdMob.BannerAbilitato)
             {
                 // The banner kind decides between the Google and the HMS ad view. Any value other
                 // than Google gets the HMS view.

@@ -135,7 +135,8 @@ namespace MusicDuello.Views
         /// <summary>
         /// Unknown effect strings match no case and the method returns without animating. Each case
         /// shows the badge, scales it to 3x while turning it 360 degrees over 2500 ms, waits 2500
-        /// ms more, hides it, then shrinks it back to 1 in 250 ms. That is about 5.25 s per badge.
+        /// ms more, hides it, then shrinks it back to 1 in 250 ms and turns it back to 0 degrees for
+        /// its next spin. That is about 5.25 s per badge.
         /// </summary>
         public async Task EffettoBonus(string effetto)
         {
@@ -149,6 +150,7 @@ namespace MusicDuello.Views
                     // scale is not seen.
                     _model.Bonus30IsVisible = false;
                     await this.imgBonus30.ScaleTo(1, 250);
+                    this.imgBonus30.Rotation = 0;
                     break;
                 case "50":
                     _model.Bonus50IsVisible = true;
@@ -156,6 +158,7 @@ namespace MusicDuello.Views
                     await Task.Delay(effettoAttesaBonusMillisecond);
                     _model.Bonus50IsVisible = false;
                     await this.imgBonus50.ScaleTo(1, 250);
+                    this.imgBonus50.Rotation = 0;
                     break;
                 case "100":
                     _model.Bonus100IsVisible = true;
@@ -163,6 +166,7 @@ namespace MusicDuello.Views
                     await Task.Delay(effettoAttesaBonusMillisecond);
                     _model.Bonus100IsVisible = false;
                     await this.imgBonus100.ScaleTo(1, 250);
+                    this.imgBonus100.Rotation = 0;
                     break;
                 case "200":
                     _model.Bonus200IsVisible = true;
@@ -170,6 +174,7 @@ namespace MusicDuello.Views
                     await Task.Delay(effettoAttesaBonusMillisecond);
                     _model.Bonus200IsVisible = false;
                     await this.imgBonus200.ScaleTo(1, 250);
+                    this.imgBonus200.Rotation = 0;
                     break;
                 case "300":
                     _model.Bonus300IsVisible = true;
@@ -177,6 +182,7 @@ namespace MusicDuello.Views
                     await Task.Delay(effettoAttesaBonusMillisecond);
                     _model.Bonus300IsVisible = false;
                     await this.imgBonus300.ScaleTo(1, 250);
+                    this.imgBonus300.Rotation = 0;
                     break;
                 case "400":
                     _model.Bonus400IsVisible = true;
@@ -184,6 +190,7 @@ namespace MusicDuello.Views
                     await Task.Delay(effettoAttesaBonusMillisecond);
                     _model.Bonus400IsVisible = false;
                     await this.imgBonus400.ScaleTo(1, 250);
+                    this.imgBonus400.Rotation = 0;
                     break;
             }
         }
@@ -217,7 +224,10 @@ namespace MusicDuello.Views
             {
                 await _model.VerificaSceltaMultipla(sceltaMultipla);
             }
-            catch { }
+            catch
+            {
+                _model.VisualizzaProblemiRete(true);
+            }
         }
 
         /// <summary>

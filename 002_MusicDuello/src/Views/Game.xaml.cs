@@ -151,10 +151,11 @@ namespace MusicDuello.Views
                     imgBonus200.RotateTo(360, effettoBonusMillisecond)
                 );
                 // Scale and spin run together, then the image stays enlarged for the wait before
-                // it is hidden and shrunk back.
+                // it is hidden, shrunk back and turned back to 0° for the next spin.
                 await Task.Delay(effettoAttesaBonusMillisecond);
                 _model.Bonus200IsVisible = false;
                 await imgBonus200.ScaleTo(1,250);
+                imgBonus200.Rotation = 0;
             }
         }
 

@@ -166,15 +166,15 @@ namespace MusicDuello.Views
         }
 
         /// <summary>
-        /// Stopping is wrapped because the timers are only created in OnAppearing and may be null
-        /// here.
+        /// The timers are only created in OnAppearing and may be null here; the music stops all the
+        /// same.
         /// </summary>
         protected override void OnDisappearing()
         {
             try
             {
-                Timer1.Stop();
-                Timer2.Stop();
+                Timer1?.Stop();
+                Timer2?.Stop();
                 Global.SoundServiceMain.StopAudio();
             }
             catch { }
@@ -197,9 +197,10 @@ namespace MusicDuello.Views
                 r1 = rand.Next(0, Tiles.Count);
             } while (r1 == ultimoRnd); //estraggo un nuovo valore sono se non è uguale a quello precedente
             ultimoRnd = r1;
-            // Rotation lasts a random 4000–5999 ms; the tile is then left at 360°.
+            // Rotation lasts a random 4000–5999 ms; the tile is then put back at 0° for its next turn.
             await Tiles.ElementAt(r1).RotateXTo(360, (uint)rand.Next(4000, 6000));
             Tiles.ElementAt(r1).CancelAnimations();
+            Tiles.ElementAt(r1).RotationX = 0;
         }
 
         private async void Timer2_Tick(object sender, EventArgs e)
@@ -212,6 +213,7 @@ namespace MusicDuello.Views
             ultimoRnd = r1;
             await Tiles.ElementAt(r1).RotateXTo(360, (uint)rand.Next(4000, 6000));
             Tiles.ElementAt(r1).CancelAnimations();
+            Tiles.ElementAt(r1).RotationX = 0;
         }
 
 
@@ -229,12 +231,10 @@ namespace MusicDuello.Views
 
         private async void Obiettivi_Click(object sender, EventArgs e)
         {
-            // Compares with "ObiettiviPage" but sets "GeneriPage" below, so this guard and the
-            // Generi guards interact.
             if (Global.ReteDatiDisponibile && Global.CurrentView != "ObiettiviPage")
             {
                 _model.IntroIsVisible = false;
-                Global.CurrentView = "GeneriPage";
+                Global.CurrentView = "ObiettiviPage";
                 await imgObiettivi.ScaleTo(ingrandimento, closeTimer);
                 await _model.VisualizzaObiettivi();
                 await imgObiettivi.ScaleTo(1, closeTimer/2);
