@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using MusicDuello.Common.Entities;
 using Xunit;
 
@@ -30,6 +33,36 @@ namespace MusicDuello.Tests
             Assert.Equal("Brano (Artista)", scelta.FullName);
             scelta.SoloNomeTraccia = true;
             Assert.Equal("Brano", scelta.FullName);
+        }
+
+        private static T CopiaDataContract<T>(T obj)
+        {
+            var serializer = new DataContractSerializer(typeof(T));
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, obj);
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
+        }
+
+        [Fact]
+        public void Entita_SerializzateConDataContract()
+        {
+            var classifica = CopiaDataContract(new ClassificaDuelloEnt
+            {
+                Anno = 2020,
+                Classifica = new List<PunteggioItem> { new PunteggioItem { PlayerName = "Anna", Punteggio = 1200 } }
+            });
+            Assert.Equal(2020, classifica.Anno);
+            Assert.Equal("Anna", Assert.Single(classifica.Classifica).PlayerName);
+
+            var scelta = CopiaDataContract(new SceltaTracciaEnt { TrackName = "Brano", ArtistName = "Artista" });
+            Assert.Equal("Brano (Artista)", scelta.FullName);
+
+            var traccia = CopiaDataContract(new TracceSfidaItem { TrackName = "Brano", ArtistName = "Artista", TracciaDaIndovinare = true });
+            Assert.Equal("Brano (Artista)", traccia.FullName);
+            Assert.True(traccia.TracciaDaIndovinare);
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace MusicDuello.Droid.Services
             return dateTime.ToOADate();
         }
 
-        public DateTime FromOaDate(int oaDateTime)
+        public DateTime FromOaDate(double oaDateTime)
         {
             return DateTime.FromOADate(oaDateTime);
         }

@@ -23,11 +23,8 @@ namespace MusicDuello.Common.Entities
             }
         }
 
-        /// <summary>
-        /// Without [DataMember], serializers that honour [DataContract] skip this list, so only
-        /// Anno is carried.
-        /// </summary>
         private IList<PunteggioItem> _classifica;
+        [DataMember]
         public IList<PunteggioItem> Classifica
         {
             get { return _classifica; }

@@ -34,6 +34,7 @@ namespace MusicDuello.Common.Entities
             {
                 _trackName = value;
                 NotifyPropertyChanged(nameof(TrackName));
+                NotifyPropertyChanged(nameof(FullName));
             }
         }
 
@@ -109,10 +110,15 @@ namespace MusicDuello.Common.Entities
 
         /// <summary>
         /// Computed, never stored. Title "T" with artist "A" gives "T (A)", or just "T" when
-        /// SoloNomeTraccia is true. A null artist gives "T ()".
+        /// SoloNomeTraccia is true. A null artist gives "T ()". The private setter, there for the
+        /// data contract serializer, ignores the value.
         /// </summary>
         [DataMember]
-        public string FullName => _soloNomeTraccia ? _trackName : $"{_trackName} ({_artistName})";
+        public string FullName
+        {
+            get => _soloNomeTraccia ? _trackName : $"{_trackName} ({_artistName})";
+            private set { }
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
         private void NotifyPropertyChanged(string propertyName)

@@ -76,13 +76,14 @@ namespace MusicDuello.Common.Entities
         }
 
         /// <summary>
-        /// Read-only value built from track and artist, for example "Song (Artist)"; it has no
-        /// setter, so a deserializer cannot fill it from stored data.
+        /// Value built from track and artist, for example "Song (Artist)"; its private setter, there
+        /// for the data contract serializer, ignores the value, so stored data cannot change it.
         /// </summary>
         [DataMember]
 	    public string FullName
         {
             get => _trackName + " (" + _artistName + ")";
+            private set { }
         }
 
         [DataMember]

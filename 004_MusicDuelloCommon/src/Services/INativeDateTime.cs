@@ -9,6 +9,6 @@ namespace MusicDuello.Common.Services
     {
         double ToOaDate(DateTime dateTime);
 
-        DateTime FromOaDate(int oaDateTime);
+        DateTime FromOaDate(double oaDateTime);
     }
 }
