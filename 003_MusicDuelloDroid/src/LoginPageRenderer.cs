@@ -20,6 +20,10 @@ namespace MusicDuello.Droid
         {
             base.OnElementChanged(e);
 
+            // Only when the page is first rendered, not when it is torn down or rendered again.
+            if (e.OldElement != null || e.NewElement == null)
+                return;
+
             var activity = this.Context as Activity;
 
             // Client id, scope and URLs come from Global.FacebookSettings. There is no username
@@ -43,17 +47,26 @@ namespace MusicDuello.Droid
                     // below.
                     var request = new OAuth2Request("GET", new Uri("https://graph.facebook.com/me"), null, eventArgs.Account);
 
-                    var response = await request.GetResponseAsync();
-                    var obj = JObject.Parse(response.GetResponseText());
+                    try
+                    {
+                        var response = await request.GetResponseAsync();
+                        var obj = JObject.Parse(response.GetResponseText());
 
 
-                    // The user fields are filled before FacebookLogin is set and
-                    // SuccessfulLoginAction runs, so the callback sees the complete profile.
-                    Global.UserInfo.FacebookUserId = obj["id"].ToString();
-                    Global.UserInfo.PlayerName = obj["name"].ToString();
-                    Global.UserInfo.FacebookToken = eventArgs.Account.Properties["access_token"];
-                    Global.UserInfo.FacebookLogin = true;
-                    App.Instance.SuccessfulLoginAction(true);
+                        // The user fields are filled before FacebookLogin is set and
+                        // SuccessfulLoginAction runs, so the callback sees the complete profile.
+                        Global.UserInfo.FacebookUserId = obj["id"].ToString();
+                        Global.UserInfo.PlayerName = obj["name"].ToString();
+                        Global.UserInfo.FacebookToken = eventArgs.Account.Properties["access_token"];
+                        Global.UserInfo.FacebookLogin = true;
+                        App.Instance.SuccessfulLoginAction(true);
+                    }
+                    catch (Exception)
+                    {
+                        // A network failure or an error answer (with no id) ends the login as not
+                        // done.
+                        App.Instance.SuccessfulLoginAction(false);
+                    }
                 }
                 else
                 {
@@ -61,7 +74,7 @@ namespace MusicDuello.Droid
                 }
             };
 
-            // The login UI is started on every OnElementChanged call.
+            // The login UI is started once, for the page's first element.
             activity.StartActivity(auth.GetUI(activity));
         }
     }

@@ -172,7 +172,7 @@ namespace MusicDuello.Droid
             intent.AddFlags(ActivityFlags.ClearTop);
             PendingIntent pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot);
 
-            NotificationCompat.Builder notificationBuilder = new NotificationCompat.Builder(this)
+            NotificationCompat.Builder notificationBuilder = new NotificationCompat.Builder(this, "com.dradaria.musicduello.notifiche")
                 .SetAutoCancel(true)
                 .SetContentIntent(pendingIntent)
                 .SetContentTitle(title)
@@ -180,6 +180,9 @@ namespace MusicDuello.Droid
                 .SetContentText(message);
 
             var mNotificationManager = (NotificationManager)this.GetSystemService(Context.NotificationService);
+            // From Android 8 a notification shows only on a channel that exists.
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
+                mNotificationManager.CreateNotificationChannel(new NotificationChannel("com.dradaria.musicduello.notifiche", "Music Duello", NotificationImportance.Default));
             // A random id from 0 to 999 keeps new notifications from usually replacing earlier
             // ones. When two calls draw the same id, the later one replaces the former.
             mNotificationManager.Notify(new Random().Next(0, 1000), notificationBuilder.Build());

@@ -139,6 +139,39 @@ namespace MusicDuello.Host.Tests
         }
 
         [Fact]
+        public void Sound_ANewSoundOrPreviewReleasesThePlayerBeforeIt()
+        {
+            var suoni = Global.CreateService.MediaService();
+            int errori = Android.Media.MediaPlayer.Playing.Count(p => p == "raw/error");
+            suoni.CreateAudioFromResource("error");
+            suoni.CreateAudioFromResource("error");
+            Assert.Equal(errori + 1, Android.Media.MediaPlayer.Playing.Count(p => p == "raw/error"));
+            var anteprima = Path.Combine(_app.Folder, "anteprima.wav");
+            File.WriteAllText(anteprima, "");
+            suoni.CreateAudioFromUrl(anteprima);
+            _app.Host.Pump(200);
+            suoni.PlayAudio();
+            suoni.CreateAudioFromUrl(anteprima);
+            _app.Host.Pump(200);
+            Assert.DoesNotContain("anteprima.wav", Android.Media.MediaPlayer.Playing);
+            Assert.Equal(errori, Android.Media.MediaPlayer.Playing.Count(p => p == "raw/error"));
+        }
+
+        [Fact]
+        public void Ads_TheGoogleInterstitialSaysWhenItHasShown()
+        {
+            var interstitial = new MusicDuello.Droid.AdMob.AdmobInterstitial();
+            bool mostrato = false;
+            interstitial.AdVideoCompleted += (s, e) => mostrato = true;
+            interstitial.Load("google-is");
+            _app.Host.Pump(200);
+            interstitial.Show();
+            Assert.Contains("[dialog] (interstitial ad google-is)", _app.Host.Execute("wait 0.2"));
+            _app.Host.Execute("answer Close");
+            Assert.True(mostrato);
+        }
+
+        [Fact]
         public void Ads_BannersOnThePages_TheInterstitialWithItsDialog_AndPointsBackAfterAClick()
         {
             var adMob = Global.GlobalSettings.AdMob;

@@ -66,8 +66,8 @@ namespace MusicDuello.Droid.AdMob
 
         private void AdMobListener_AdVideoLoaded(object sender, EventArgs e)
         {
-            // After load, opening no longer raises AdVideoCompleted for this listener.
-            intlistener.AdVideoOpened -= AdMobListener_AdVideoCompleted;
+            // Detaches after the load; a new Load attaches again.
+            intlistener.AdVideoLoaded -= AdMobListener_AdVideoLoaded;
 
             if (AdVideoLoaded != null)
             {

@@ -64,10 +64,10 @@ namespace MusicDuello.Droid.Services
                 toast = Android.Widget.Toast.MakeText(context, testo, Android.Widget.ToastLength.Short);
             }
 
-            // toast.View is null for text toasts on newer Android versions, so this line would
-            // then throw.
-            Android.Widget.TextView v = toast.View.FindViewById<Android.Widget.TextView>(Android.Resource.Id.Message);
-            v.SetTextSize(Android.Util.ComplexUnitType.Pt, 8);
+            // toast.View is null for text toasts on newer Android versions: the toast then keeps
+            // the system's text size.
+            Android.Widget.TextView v = toast.View?.FindViewById<Android.Widget.TextView>(Android.Resource.Id.Message);
+            v?.SetTextSize(Android.Util.ComplexUnitType.Pt, 8);
             toast.Show();
         }
 

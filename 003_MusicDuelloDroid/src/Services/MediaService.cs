@@ -18,9 +18,9 @@ namespace MusicDuello.Droid.Services
 
         public void CreateAudioFromResource(string resourceName)
         {
-            _player = new MediaPlayer();
-            // An unknown name leaves a fresh unprepared player, and calling Start on it puts it in
-            // an error state.
+            // The earlier player is released first. An unknown name leaves a fresh unprepared
+            // player, and calling Start on it puts it in an error state.
+            ReleaseAudio();
             switch (resourceName)
             {
                 case "gamemusic":
@@ -31,6 +31,9 @@ namespace MusicDuello.Droid.Services
                     break;
                 case "error":
                     _player = MediaPlayer.Create(Android.App.Application.Context, Resource.Raw.error);
+                    break;
+                default:
+                    _player = new MediaPlayer();
                     break;
             }
             _player.Start();
@@ -44,10 +47,11 @@ namespace MusicDuello.Droid.Services
         {
             var uri = Android.Net.Uri.Parse(link);
             musicTimeout.Start(0, 15000);
+            ReleaseAudio();
             _player = new MediaPlayer();
             _player.SetDataSource(Android.App.Application.Context, uri);
-            // The handlers are attached after PrepareAsync. The player from any earlier call is
-            // replaced but not released.
+            // The handlers are attached after PrepareAsync. The player from any earlier call was
+            // released above.
             _player.PrepareAsync();
             _player.Error += (s, a) =>
             {
