@@ -82,13 +82,16 @@ namespace MusicDuello.Droid.Background
                     // result.
                     CrossSettings.Current.AddOrUpdateValue("DataUltimoBackground", DateTime.Now);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Console.WriteLine($"MusicDuello - job error: {ex.ToString()}");
                 }
 
                 Console.WriteLine("MusicDuello - job StopForeground");
-                // Removes the ongoing notification; the service itself is not stopped here.
+                // Removes the ongoing notification and stops the service, so it is not kept
+                // alive (and restarted) once its job is done.
                 StopForeground(true);
+                StopSelf();
 
             });
             mainTask.Start();

@@ -133,23 +133,23 @@ namespace MusicDuello.Droid.Services
         }
 
         /// <summary>
-        /// Null input is not written and clears the stored timestamp, so the next expiry check
-        /// reports the entry as expired.
+        /// Null input, an empty list or an empty dictionary is not written and clears the stored
+        /// timestamp, so the next expiry check reports the entry as expired.
         /// </summary>
         public async Task SalvaDatiInLocale<T>(string key, T result, FunzioneApp funz, bool isJson)
         {
             bool salva = true;
             if (result == null)
                 salva = false;
-            if (result != null && result.GetType() is List<T>)
+            if (result != null && result is System.Collections.IList)
             {
-                List<T> listaTest = ((List<T>)Convert.ChangeType(result, typeof(T)));
+                System.Collections.IList listaTest = (System.Collections.IList)result;
                 if (listaTest.Count == 0)
                     salva = false;
             }
-            if (result != null && result.GetType() is Dictionary<T, T>)
+            if (result != null && result is System.Collections.IDictionary)
             {
-                Dictionary<T, T> dictTest = ((Dictionary<T, T>)Convert.ChangeType(result, typeof(T)));
+                System.Collections.IDictionary dictTest = (System.Collections.IDictionary)result;
                 if (dictTest.Count == 0)
                     salva = false;
             }
@@ -164,7 +164,7 @@ namespace MusicDuello.Droid.Services
                     else
                         xmlResult = Serialize(result);
                     // The file is written before the timestamp, so the timestamp is not recorded
-                    // when serialization fails first.
+                    // when serialization or the write fails first.
                     await WriteTextFile(_cacheFolderName, key, xmlResult);
                     // The timestamp is stored with the current culture's format and read back by
                     // Convert.ToDateTime in DatiLocaliScaduti, so both use the same culture.
@@ -295,6 +295,9 @@ namespace MusicDuello.Droid.Services
             }
             catch (Exception exc)
             {
+                // The caller learns of the failure, so it records no timestamp for a file not
+                // written.
+                throw;
             }
         }
 
@@ -320,6 +323,8 @@ namespace MusicDuello.Droid.Services
         public async System.Threading.Tasks.Task<bool> FileExist(string folderName, string fileName)
         {
             bool result = false;
+            if (folderName.ToLower().Contains("@imagefolder"))
+                folderName = _imageFolderName;
             string root = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string folder = Path.Combine(root, folderName, fileName);
             folder = folder.Replace("/.Config", "");

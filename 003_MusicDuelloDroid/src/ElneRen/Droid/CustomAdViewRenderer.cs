@@ -88,8 +88,9 @@ namespace ElneRen.Droid
 
             adListener = new CallbackAdListener();
 
-            // The unit id is set before LoadAd, which needs it.
-            bannerView.AdUnitId = "YOUR_ADMOB_BANNER_UNIT_ID";
+            // The unit id is set before LoadAd, which needs it. An empty AdUnitId falls back to the
+            // fixed banner unit id.
+            bannerView.AdUnitId = Element.AdUnitId == "" ? "YOUR_ADMOB_BANNER_UNIT_ID" : Element.AdUnitId;
             // Banner clicks reach the Forms element through its OnClicked.
             adListener.OnClicked += AdListener_OnClicked;
             bannerView.AdListener = adListener;
@@ -213,14 +214,14 @@ namespace ElneRen.Droid
             }
 
             // The player named "tester dev", in any letter case, gets a separate ad id. Everyone
-            // else gets the fixed one.
+            // else gets the element's, or the fixed one when it has none.
             if (MusicDuello.Common.Global.UserInfo.PlayerName.ToLower() == "tester dev")
             { 
                 bannerView.AdId = "testw6vs28auh3";
             }
             else
             {
-                bannerView.AdId = "YOUR_HMS_BANNER_AD_ID";
+                bannerView.AdId = Element.AdUnitId == "" ? "YOUR_HMS_BANNER_AD_ID" : Element.AdUnitId;
             }
 
 
