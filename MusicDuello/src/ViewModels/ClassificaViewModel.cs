@@ -41,7 +41,7 @@ namespace MusicDuello.ViewModels {
         /// Stesso re-shows the current entry, Primo jumps to the first, Avanti and Indietro step
         /// forward or back with wrap-around.
         /// </summary>
-        public enum TipoEvisualizzazioneEnum { Stesso = 0, Primo = 1, Avanti = 2, Indietro = 3 }
+        public enum TipoVisualizzazioneEnum { Stesso = 0, Primo = 1, Avanti = 2, Indietro = 3 }
 
         public ClassificaPage View { get; set; }
 
@@ -116,7 +116,7 @@ namespace MusicDuello.ViewModels {
         {
             // The key is mode and genre joined by "-", for example "modscelta" and "POP" give
             // "modscelta-POP".
-            var keyClassficaLocale = ModalitaGioco + "-" + Genere;
+            var keyClassificaLocale = ModalitaGioco + "-" + Genere;
 
             var punteggio = new PunteggioItem
             {
@@ -127,9 +127,9 @@ namespace MusicDuello.ViewModels {
                 Modalita = ModalitaGioco
             };
 
-            if (_classificheList.ContainsKey(keyClassficaLocale))
+            if (_classificheList.ContainsKey(keyClassificaLocale))
             {
-                _classificheList.TryGetValue(keyClassficaLocale, out _singolaClassificaList);
+                _classificheList.TryGetValue(keyClassificaLocale, out _singolaClassificaList);
             }
             else
             {
@@ -145,8 +145,8 @@ namespace MusicDuello.ViewModels {
 
             // Remove then Add puts the list back under the key whether or not it was already
             // there.
-            _classificheList.Remove(keyClassficaLocale);
-            _classificheList.Add(keyClassficaLocale, _singolaClassificaList);
+            _classificheList.Remove(keyClassificaLocale);
+            _classificheList.Add(keyClassificaLocale, _singolaClassificaList);
 
             var funzione = new FunzioneApp();
             funzione.DurataCaching = "N/D";
@@ -181,12 +181,12 @@ namespace MusicDuello.ViewModels {
         public decimal PunteggioMassimo()
         {
             decimal pMax = new decimal();
-            var keyClassficaLocale = "";
+            var keyClassificaLocale = "";
 
             foreach (var g in ElencoGeneri)
             {
-                keyClassficaLocale = "modvoce" + "-" + g.Codice;
-                _classificheList.TryGetValue(keyClassficaLocale, out _singolaClassificaList);
+                keyClassificaLocale = "modvoce" + "-" + g.Codice;
+                _classificheList.TryGetValue(keyClassificaLocale, out _singolaClassificaList);
                 // Lists are kept in insertion order, so each one's best is looked for in all of it.
                 if (_singolaClassificaList != null && _singolaClassificaList.Count > 0 &&
                     _singolaClassificaList.Max((p) => p.Punteggio) > pMax)
@@ -195,8 +195,8 @@ namespace MusicDuello.ViewModels {
 
             foreach (var g in ElencoGeneri)
             {
-                keyClassficaLocale = "modscelta" + "-" + g.Codice;
-                _classificheList.TryGetValue(keyClassficaLocale, out _singolaClassificaList);
+                keyClassificaLocale = "modscelta" + "-" + g.Codice;
+                _classificheList.TryGetValue(keyClassificaLocale, out _singolaClassificaList);
                 if (_singolaClassificaList != null && _singolaClassificaList.Count > 0 &&
                     _singolaClassificaList.Max((p) => p.Punteggio) > pMax)
                     pMax = _singolaClassificaList.Max((p) => p.Punteggio);
@@ -306,15 +306,15 @@ namespace MusicDuello.ViewModels {
         /// Moves the selection within _elencoGeneri and redraws whichever board, online or local,
         /// is showing.
         /// </summary>
-        public void CambiaGenereDaVisualizzareScelta(TipoEvisualizzazioneEnum tipoVisualizzazione)
+        public void CambiaGenereDaVisualizzareScelta(TipoVisualizzazioneEnum tipoVisualizzazione)
         {
             switch (tipoVisualizzazione)
             {
-                case TipoEvisualizzazioneEnum.Primo:
+                case TipoVisualizzazioneEnum.Primo:
                     _genereDaVisualizzareSceltaIndex = 0;
                     GenereDaVisualizzareScelta = _elencoGeneri.ElementAt(_genereDaVisualizzareSceltaIndex);
                     break;
-                case TipoEvisualizzazioneEnum.Avanti:
+                case TipoVisualizzazioneEnum.Avanti:
                     _genereDaVisualizzareSceltaIndex += 1;
                     // Wraps from the last entry to the first; for example with 5 entries index 4 +
                     // 1 becomes 0.
@@ -322,7 +322,7 @@ namespace MusicDuello.ViewModels {
                         _genereDaVisualizzareSceltaIndex = 0;
                     GenereDaVisualizzareScelta = _elencoGeneri.ElementAt(_genereDaVisualizzareSceltaIndex);
                     break;
-                case TipoEvisualizzazioneEnum.Indietro:
+                case TipoVisualizzazioneEnum.Indietro:
                     _genereDaVisualizzareSceltaIndex -= 1;
                     // Wraps from the first entry back to the last, Count - 1.
                     if (_genereDaVisualizzareSceltaIndex == -1)
@@ -351,7 +351,7 @@ namespace MusicDuello.ViewModels {
                 NotifyPropertyChanged("ModalitaGiocoIndex");
 
                 //Devo passargli lo stesso genere correntemente visualizzato.
-                CambiaGenereDaVisualizzareScelta(TipoEvisualizzazioneEnum.Stesso);
+                CambiaGenereDaVisualizzareScelta(TipoVisualizzazioneEnum.Stesso);
             }
         }
 
@@ -413,14 +413,14 @@ namespace MusicDuello.ViewModels {
             _classificaSingola = new List<PunteggioItem>();
             PunteggioItem punteggio;
             var i = 0;
-            var keyClassficaLocale = "";
+            var keyClassificaLocale = "";
 
             if (_modalitaGiocoIndex == 1)
-                keyClassficaLocale = "modvoce" + "-" + GenereDaVisualizzareScelta.Codice;
+                keyClassificaLocale = "modvoce" + "-" + GenereDaVisualizzareScelta.Codice;
             else
-                keyClassficaLocale = "modscelta" + "-" + GenereDaVisualizzareScelta.Codice;
+                keyClassificaLocale = "modscelta" + "-" + GenereDaVisualizzareScelta.Codice;
 
-            _classificheList.TryGetValue(keyClassficaLocale, out _singolaClassificaList);
+            _classificheList.TryGetValue(keyClassificaLocale, out _singolaClassificaList);
             if (_singolaClassificaList != null)
             {
                 ClassificaVuotaIsVisible = false;

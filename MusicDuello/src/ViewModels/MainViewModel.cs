@@ -66,7 +66,7 @@ namespace MusicDuello.ViewModels
             NotifyPropertyChanged("PlayerName");
         }
 
-        public void AggiornSfondoGioco()
+        public void AggiornaSfondoGioco()
         {
             NotifyPropertyChanged("SfondoGioco");
         }
@@ -357,7 +357,7 @@ namespace MusicDuello.ViewModels
             await View.Navigation.PushModalAsync(App.AboutPage);
         }
 
-        public async Task VisualizzaImpoostazioni()
+        public async Task VisualizzaImpostazioni()
         {
             await View.Navigation.PushModalAsync(App.SettingsPage);            
         }

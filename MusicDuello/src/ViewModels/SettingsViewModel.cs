@@ -207,7 +207,7 @@ namespace MusicDuello.ViewModels
         {
             Global.SfondoGioco = sfondo;
             Plugin.Settings.CrossSettings.Current.AddOrUpdateValue("sfondogioco", sfondo);
-            App.MainModel.AggiornSfondoGioco();
+            App.MainModel.AggiornaSfondoGioco();
         }
 
         /// <summary>
@@ -296,9 +296,9 @@ namespace MusicDuello.ViewModels
             // Runs even after an earlier check failed. Every blocked word found in the lower-cased
             // name shows its own alert.
             ParoleBloccate pParoleBloccate = new ParoleBloccate();
-            foreach (var paroalabloccata in pParoleBloccate)
+            foreach (var parolaBloccata in pParoleBloccate)
             {
-                if (playerName.ToLower().IndexOf(paroalabloccata) > -1)
+                if (playerName.ToLower().IndexOf(parolaBloccata) > -1)
                 {
                     View.DisplayAlert(AppResources.apptitle, AppResources.errplayername3, "Ok");
 

@@ -115,13 +115,13 @@ namespace MusicDuello.Views
         private void btnGeneriSceltaUp_Click(object sender, EventArgs e)
         {
             // Indietro moves back through the genres of the multiple-choice ranking.
-            _model.CambiaGenereDaVisualizzareScelta(ClassificaViewModel.TipoEvisualizzazioneEnum.Indietro);
+            _model.CambiaGenereDaVisualizzareScelta(ClassificaViewModel.TipoVisualizzazioneEnum.Indietro);
         }
 
         private void btnGeneriSceltaDown_Click(object sender, EventArgs e)
         {
             // Avanti moves forward through the genres.
-            _model.CambiaGenereDaVisualizzareScelta(ClassificaViewModel.TipoEvisualizzazioneEnum.Avanti);
+            _model.CambiaGenereDaVisualizzareScelta(ClassificaViewModel.TipoVisualizzazioneEnum.Avanti);
         }
 
         public void btnClassificaPerScelta_Clicked(object sender, EventArgs e)

@@ -319,7 +319,7 @@ namespace MusicDuello.Views
                 _model.IntroIsVisible = false;
                 Global.CurrentView = "ImpostazioniPage";
                 await imgImpostazioni.ScaleTo(ingrandimento, closeTimer);
-                await _model.VisualizzaImpoostazioni();
+                await _model.VisualizzaImpostazioni();
                 await imgImpostazioni.ScaleTo(1, 1);
             }
         }
