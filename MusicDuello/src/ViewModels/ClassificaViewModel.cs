@@ -94,10 +94,10 @@ namespace MusicDuello.ViewModels {
             if (Global.Artisti != null)
             {
                 // Grouped by Tipo, then sorted by Nome within each group.
-                foreach (var genere in App.GameModel.Artisti.OrderBy((a) => a.Tipo).ThenBy((a) => a.Nome))
+                foreach (var artista in App.GameModel.Artisti.OrderBy((a) => a.Tipo).ThenBy((a) => a.Nome))
                 {
-                    codiceDescr = new CodiceDescr(genere.Key, genere.Nome);
-                    codiceDescr.GenereImage = genere.Image;
+                    codiceDescr = new CodiceDescr(artista.Key, artista.Nome);
+                    codiceDescr.GenereImage = artista.Image;
                     _elencoGeneri.Add(codiceDescr);
                 }
 

@@ -15,7 +15,7 @@ namespace MusicDuello.ViewModels {
         StatisticheEnt _localPlayerStat;
 
         LocalRobotInfo _localRobot;
-        DuelloOnLine _partitaTua;
+        DuelloOnLine _partitaRobot;
         DuelloOnLine _partitaAvversario;
 
         /// <summary>
@@ -23,8 +23,8 @@ namespace MusicDuello.ViewModels {
         /// </summary>
         public DuelloOnLine PartitaRobot
         {
-            get { return _partitaTua; }
-            set { _partitaTua = value; }
+            get { return _partitaRobot; }
+            set { _partitaRobot = value; }
         }
 
         int _tracciaCorretta;
@@ -41,8 +41,8 @@ namespace MusicDuello.ViewModels {
             if (Global.ElencoPlayerRobot == null || Global.ElencoPlayerRobot.Count == 0)
                 Global.ElencoPlayerRobot = await Global.CloudService.ElencoLocalPlayer();
 
-            var x = new Random();
-            rifaiStessoRobot = x.Next(0, 10) > 5;
+            var random = new Random();
+            rifaiStessoRobot = random.Next(0, 10) > 5;
             _partitaAvversario = partita;
             if (_localRobot == null)
                 rifaiStessoRobot = false;
@@ -52,14 +52,14 @@ namespace MusicDuello.ViewModels {
                 _localRobot = new LocalRobotInfo();
                 // Skill 6 to 9; AttendiRiconoscimentoRobot misses when a 0-9 roll exceeds it, so
                 // skill 9 never misses and 6 misses 3 times in 10.
-                bravura = x.Next(6, 10);
+                bravura = random.Next(6, 10);
                 _localRobot.PlayerId = Global.UserInfo.DeviceId + "_lr";
                 // Drawn over twice the list size, so about half the time the robot gets a random
                 // "Player" name instead of a listed player.
-                int index = x.Next(0, Global.ElencoPlayerRobot.Count*2);
+                int index = random.Next(0, Global.ElencoPlayerRobot.Count*2);
                 if (index > Global.ElencoPlayerRobot.Count - 1)
                 {
-                    _localRobot.PlayerName = "Player" + x.Next(100000000, 999999999);
+                    _localRobot.PlayerName = "Player" + random.Next(100000000, 999999999);
                     _localRobot.PlayerFacebook = false;
                 }
                 else
@@ -76,17 +76,17 @@ namespace MusicDuello.ViewModels {
                 _localRobot.TueCanzoniIndovinate = 0;
             }
 
-            _partitaTua = CreaDuelloOnLine("startup");
+            _partitaRobot = CreaDuelloOnLine("startup");
         }
 
         public int TempoAttesaPerLocalRobot()
         {
             // A reused robot waits a third of the configured range; Next excludes the upper bound.
-            var x = new Random(DateTime.Now.Millisecond);
+            var random = new Random(DateTime.Now.Millisecond);
             if (rifaiStessoRobot)
-                return x.Next(Global.GlobalSettings.SecondiAttesaMinPerLocalRobot/3,
+                return random.Next(Global.GlobalSettings.SecondiAttesaMinPerLocalRobot/3,
                     Global.GlobalSettings.SecondiAttesaMaxPerLocalRobot/3);
-            return x.Next(Global.GlobalSettings.SecondiAttesaMinPerLocalRobot,
+            return random.Next(Global.GlobalSettings.SecondiAttesaMinPerLocalRobot,
                 Global.GlobalSettings.SecondiAttesaMaxPerLocalRobot);
         }
 
@@ -174,14 +174,14 @@ namespace MusicDuello.ViewModels {
         {
             // The cast applies before multiplying, so fractional seconds are dropped: 2.7 becomes
             // 2000 ms.
-            var atGiaTrascorso = (int) tempoGiaTrascorso*1000;
-            var x = new Random();
-            _tempoImpiegatoDalRobot = x.Next(1000, 9500);
-            if (_tempoImpiegatoDalRobot > atGiaTrascorso)
-                await Task.Delay(new TimeSpan(0, 0, 0, 0, _tempoImpiegatoDalRobot - atGiaTrascorso));
+            var msGiaTrascorsi = (int) tempoGiaTrascorso*1000;
+            var random = new Random();
+            _tempoImpiegatoDalRobot = random.Next(1000, 9500);
+            if (_tempoImpiegatoDalRobot > msGiaTrascorsi)
+                await Task.Delay(new TimeSpan(0, 0, 0, 0, _tempoImpiegatoDalRobot - msGiaTrascorsi));
             if (bloccaRobot)
                 return;
-            if (x.Next(0, 10) > bravura)
+            if (random.Next(0, 10) > bravura)
                 VerificaSceltaMultipla(-1);
             else
                 VerificaSceltaMultipla(_tracciaCorretta);
@@ -198,7 +198,7 @@ namespace MusicDuello.ViewModels {
                 ErroreRiconoscimento();
             }
 
-            _partitaTua = CreaDuelloOnLine("game");
+            _partitaRobot = CreaDuelloOnLine("game");
         }
 
         void SceltaIndovinata()
@@ -268,7 +268,7 @@ namespace MusicDuello.ViewModels {
             // No robot is left to reuse: the next InizializzaRobot draws a new one.
             _localRobot = null;
             _partitaAvversario = null;
-            _partitaTua = null;
+            _partitaRobot = null;
             SceltaMultiplaList = new ObservableCollection<TracceSfidaItem>();
             bloccaRobot = true;
         }

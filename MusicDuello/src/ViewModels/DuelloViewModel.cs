@@ -470,20 +470,20 @@ namespace MusicDuello.ViewModels
         private void DecodificaTracceGioco()
         {
             _tracceCompleteGioco = new Dictionary<string, TracceSfidaItem>();
-            List<string> tracceVariej;
+            List<string> tracceTurni;
             List<string> tracce;
             int tracciadaindovinare;
 
             separatorList = new List<string>();
             separatorList.Add(";");
             // Empty parts are dropped, so the trailing ';' does not make an extra turn.
-            tracceVariej = _tracceGioco.Split(separatorList.ToArray(), StringSplitOptions.RemoveEmptyEntries).ToList();
+            tracceTurni = _tracceGioco.Split(separatorList.ToArray(), StringSplitOptions.RemoveEmptyEntries).ToList();
 
             separatorList = new List<string>();
             separatorList.Add(",");
-            for (int j = 0; j < tracceVariej.Count; j++)
+            for (int j = 0; j < tracceTurni.Count; j++)
             {
-                tracce = tracceVariej.ElementAt(j).Split(separatorList.ToArray(), StringSplitOptions.RemoveEmptyEntries).ToList();
+                tracce = tracceTurni.ElementAt(j).Split(separatorList.ToArray(), StringSplitOptions.RemoveEmptyEntries).ToList();
                 // Each turn record has the form page,t0,t1,t2,t3,answer,source; so field 5 is the
                 // index, 0 to 3, of the choice to guess. For "12,3,7,1,9,2,mixradio" the third
                 // choice, RandTrack 1, is the right one.
@@ -758,7 +758,7 @@ namespace MusicDuello.ViewModels
             }
         }
         private string _contatoreInizioGara;
-        private async void ControllaValiditaGioco(DuelloOnLine _partitaAvversario)
+        private async void ControllaValiditaGioco(DuelloOnLine partitaAvversario)
         {
             if (_tipoGiocatoreTuo == "away")
             {
@@ -769,7 +769,7 @@ namespace MusicDuello.ViewModels
                 };
                 partitaCercata = await Global.CloudService.LeggiDuello(partitaCercata);
 
-                if ((_partitaAvversario.PlayerIdAway != "") && (_partitaAvversario.PlayerIdAway != Global.UserInfo.DeviceId))
+                if ((partitaAvversario.PlayerIdAway != "") && (partitaAvversario.PlayerIdAway != Global.UserInfo.DeviceId))
                     AvversarioDisconnesso();
             }
         }
@@ -961,7 +961,7 @@ namespace MusicDuello.ViewModels
         private bool _bonus300IsVisible;
         private bool _bonus400IsVisible;
         private int _puntiAssegnati;
-        private bool _partita;
+        private bool _partitaPrivata;
         private bool _chiavePartitaIsVisible;
         private bool _richiestaChiaveIsVisible;
         private bool _busyIndicator;
@@ -1318,8 +1318,8 @@ namespace MusicDuello.ViewModels
         private async void _timerMusic_Tick(object sender, EventArgs e)
         {
             long Endtime = DateTime.Now.Ticks;
-            long msecs = Endtime - tickStartMusic;
-            elapsedSpanMusic = new TimeSpan(msecs);
+            long tickTrascorsi = Endtime - tickStartMusic;
+            elapsedSpanMusic = new TimeSpan(tickTrascorsi);
             if (elapsedSpanMusic.Seconds < Global.DuelloTimeToGuess)
             {
                 TotalTimerMusic = elapsedSpanMusic.Seconds + ((double)elapsedSpanMusic.Milliseconds) / 1000;
@@ -1427,10 +1427,10 @@ namespace MusicDuello.ViewModels
 
         private void SceltaIndovinata()
         {
-            int result = (elapsedSpanMusic.Seconds * 1000) + (elapsedSpanMusic.Milliseconds);
+            int msImpiegati = (elapsedSpanMusic.Seconds * 1000) + (elapsedSpanMusic.Milliseconds);
             // A right answer scores 2000 plus whatever is left of 10000 ms. Answering after 3.25 s
             // gives 2000 + (10000 - 3250) = 8750 points. The faster the answer, the more points.
-            int punteggio = 2000 + (10000 - (result));
+            int punteggio = 2000 + (10000 - (msImpiegati));
             _partitaInCorso.PunteggioHome = _partitaInCorso.PunteggioHome + punteggio;
             _partitaInCorso.TracceIndovinateHome = _partitaInCorso.TracceIndovinateHome + 1;
             SmileFeliceIsVisible = true;
@@ -1898,11 +1898,11 @@ namespace MusicDuello.ViewModels
         {
             get
             {
-                return _partita;
+                return _partitaPrivata;
             }
             set
             {
-                _partita = value;
+                _partitaPrivata = value;
                 NotifyPropertyChanged("PartitaPrivata");
                 // The code field is shown only for private matches.
                 if (value)
@@ -2097,7 +2097,7 @@ namespace MusicDuello.ViewModels
         /// read from its own Home fields and copied into the Away fields here. Both devices follow
         /// this mirroring, so each record's Home side belongs to its writer.
         /// </summary>
-        public DuelloOnLine CreazioneDuelloOnLine(string matchStatus, DuelloOnLine _partitaAvversario)
+        public DuelloOnLine CreazioneDuelloOnLine(string matchStatus, DuelloOnLine partitaAvversario)
         {
             DuelloOnLine duelloRitorno = new DuelloOnLine();
             // The key is "duello_home_<guid>" or "duello_away_<guid>", depending on the role set
@@ -2137,14 +2137,14 @@ namespace MusicDuello.ViewModels
                 duelloRitorno.ProgrTracciaAway = 0;
                 duelloRitorno.PunteggioHome = 0;
                 duelloRitorno.PunteggioAway = 0;
-                duelloRitorno.PlayerIdAway = _partitaAvversario.PlayerIdHome;
-                duelloRitorno.PlayerNameAway = _partitaAvversario.PlayerNameHome;
-                duelloRitorno.PuntiClassificaAway = _partitaAvversario.PuntiClassificaHome;
-                duelloRitorno.MatchStatusAway = _partitaAvversario.MatchStatusAway;
+                duelloRitorno.PlayerIdAway = partitaAvversario.PlayerIdHome;
+                duelloRitorno.PlayerNameAway = partitaAvversario.PlayerNameHome;
+                duelloRitorno.PuntiClassificaAway = partitaAvversario.PuntiClassificaHome;
+                duelloRitorno.MatchStatusAway = partitaAvversario.MatchStatusAway;
                 if (_tipoGiocatoreTuo == "home")
                     duelloRitorno.Country = Global.Country;
                 else
-                    duelloRitorno.Country = _partitaAvversario.Country;
+                    duelloRitorno.Country = partitaAvversario.Country;
             }
             else if (matchStatus == "game" || matchStatus == "end")
             {
@@ -2153,16 +2153,16 @@ namespace MusicDuello.ViewModels
                 duelloRitorno.TracceIndovinateHome = _partitaInCorso.TracceIndovinateHome;
                 // The opponent's progress and score are taken from the Home fields of its own
                 // record, because of the mirroring described above.
-                duelloRitorno.ProgrTracciaAway = _partitaAvversario.ProgrTracciaHome;
-                duelloRitorno.PunteggioAway = _partitaAvversario.PunteggioHome;
-                duelloRitorno.PlayerIdAway = _partitaAvversario.PlayerIdHome;
-                duelloRitorno.PlayerNameAway = _partitaAvversario.PlayerNameHome;
-                duelloRitorno.PuntiClassificaAway = _partitaAvversario.PuntiClassificaHome;
-                duelloRitorno.MatchStatusAway = _partitaAvversario.MatchStatusHome;
+                duelloRitorno.ProgrTracciaAway = partitaAvversario.ProgrTracciaHome;
+                duelloRitorno.PunteggioAway = partitaAvversario.PunteggioHome;
+                duelloRitorno.PlayerIdAway = partitaAvversario.PlayerIdHome;
+                duelloRitorno.PlayerNameAway = partitaAvversario.PlayerNameHome;
+                duelloRitorno.PuntiClassificaAway = partitaAvversario.PuntiClassificaHome;
+                duelloRitorno.MatchStatusAway = partitaAvversario.MatchStatusHome;
                 if (_tipoGiocatoreTuo == "home")
                     duelloRitorno.Country = Global.Country;
                 else
-                    duelloRitorno.Country = _partitaAvversario.Country;
+                    duelloRitorno.Country = partitaAvversario.Country;
 
             }
 

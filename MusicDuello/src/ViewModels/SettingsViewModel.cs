@@ -295,8 +295,8 @@ namespace MusicDuello.ViewModels
             }
             // Runs even after an earlier check failed. Every blocked word found in the lower-cased
             // name shows its own alert.
-            ParoleBloccate pParoleBloccate = new ParoleBloccate();
-            foreach (var parolaBloccata in pParoleBloccate)
+            ParoleBloccate paroleBloccate = new ParoleBloccate();
+            foreach (var parolaBloccata in paroleBloccate)
             {
                 if (playerName.ToLower().IndexOf(parolaBloccata) > -1)
                 {
