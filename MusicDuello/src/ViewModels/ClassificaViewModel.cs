@@ -169,9 +169,7 @@ namespace MusicDuello.ViewModels {
 
         public int UltimoPunteggio()
         {
-            var tsId = 0;
-
-            return tsId;
+            return 0;
         }
 
         /// <summary>

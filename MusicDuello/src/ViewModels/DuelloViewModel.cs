@@ -339,8 +339,7 @@ namespace MusicDuello.ViewModels
                 // the genre has. The count is capped at 2000 and then reduced by one. 2500 tracks
                 // becomes 1999, and the page is then drawn from 0 up to 1999 / TraccePerPagina,
                 // exclusive.
-                result = await Common.Global.MusicService.GetGenreTrackCount(_genere.Codice,Global.Country);
-                _numTotPerGenere = result;
+                _numTotPerGenere = await Common.Global.MusicService.GetGenreTrackCount(_genere.Codice,Global.Country);
                 if (_numTotPerGenere > 2000)
                     _numTotPerGenere = 2000;
                 _numTotPerGenere--;
@@ -488,9 +487,7 @@ namespace MusicDuello.ViewModels
                 // index, 0 to 3, of the choice to guess. For "12,3,7,1,9,2,mixradio" the third
                 // choice, RandTrack 1, is the right one.
                 tracciadaindovinare = Int32.Parse(tracce.ElementAt(5));
-                TracceSfidaItem traccia = null;
-
-                traccia = new TracceSfidaItem()
+                TracceSfidaItem traccia = new TracceSfidaItem()
                 {
                     AbsolutePage = Int32.Parse(tracce.ElementAt(0)),
                     RandTrack = Int32.Parse(tracce.ElementAt(1)),
@@ -1132,10 +1129,9 @@ namespace MusicDuello.ViewModels
                                 Global.SettaRoutineAttuale("GameViewModel", "PlayTrack_run", "5.2");
                                 try
                                 {
-                                    string musicLink = "";
                                     // The audio link always comes from _musicTracks, even when the
                                     // names came from the artist list.
-                                    musicLink = _musicTracks.ElementAt(SceltaMultiplaList.ElementAt(_tracciaCorretta).RandTrack).MusicLink;
+                                    string musicLink = _musicTracks.ElementAt(SceltaMultiplaList.ElementAt(_tracciaCorretta).RandTrack).MusicLink;
                                     
                                     swErroreDownload = false;
                                     Global.SettaRoutineAttuale("GameViewModel", "PlayTrack_run", "5.3", musicLink);
@@ -1501,7 +1497,7 @@ namespace MusicDuello.ViewModels
                     {
                         // The robot is given this player's time, so its answer is simulated
                         // against the same clip.
-                        await duelloLocalRobot.AttendiRiconoscimentoRobot((double)TotalTimerMusic);
+                        await duelloLocalRobot.AttendiRiconoscimentoRobot(TotalTimerMusic);
                         _partitaAvversario = duelloLocalRobot.PartitaRobot;
                     }
                     else
@@ -2088,8 +2084,7 @@ namespace MusicDuello.ViewModels
         #endregion
         public DuelloOnLine CreazioneDuelloOnLine(string matchStatus)
         {
-            DuelloOnLine partitaRicercata = new DuelloOnLine();
-            return CreazioneDuelloOnLine(matchStatus, partitaRicercata);
+            return CreazioneDuelloOnLine(matchStatus, new DuelloOnLine());
         }
         /// <summary>
         /// Builds the record this device writes to the cloud. It is always written from this

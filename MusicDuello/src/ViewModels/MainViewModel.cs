@@ -671,7 +671,7 @@ namespace MusicDuello.ViewModels
                     // decimal.Parse follows the current culture, so the server string must use the
                     // device's decimal separator.
                     decimal versioneServer = decimal.Parse(vstr);
-                    if (versioneServer > (decimal)Global.AppVersion)
+                    if (versioneServer > Global.AppVersion)
                     {
                         if (await View.DisplayAlert(AppResources.apptitle, AppResources.aggiornareversione, AppResources.si, "No"))
                         {
