@@ -1106,8 +1106,8 @@ namespace MusicDuello.ViewModels
                             bool trovato = true;
                             do
                             {
-                                // rand.Next(0, 4) returns 0 to 3, one of the four choices.
-                                _tracciaCorretta = TrackUsate.Count == 0 ? SceltaMultiplaList.IndexOf(SceltaMultiplaList.First(t => t.TracciaDaIndovinare)) : rand.Next(0, 4);
+                                // rand.Next(0, NumTracceDaMostrare) returns 0 to 3, one of the four choices.
+                                _tracciaCorretta = TrackUsate.Count == 0 ? SceltaMultiplaList.IndexOf(SceltaMultiplaList.First(t => t.TracciaDaIndovinare)) : rand.Next(0, Global.NumTracceDaMostrare);
                                 trovato = !TrackUsate.Contains(_tracciaCorretta);
                             } while (!trovato);
                             TrackUsate.Add(_tracciaCorretta);
@@ -1322,8 +1322,8 @@ namespace MusicDuello.ViewModels
             }
             if (elapsedSpanMusic.Seconds >= Global.DuelloTimeToGuess)
             {
-                // At the limit the bar is pinned to 10 and then cleared to 0.
-                TotalTimerMusic = 10;
+                // At the limit the bar is pinned to DuelloTimeToGuess and then cleared to 0.
+                TotalTimerMusic = Global.DuelloTimeToGuess;
                 StopTrack();
                 SceltaMultiplaListIsVisible = false;
                 if (!_verificaEffettuata)
