@@ -599,7 +599,7 @@ namespace MusicDuello.ViewModels
         {
             // An IndexOf result of 0 or less counts as "not this player", so a name match at
             // position 0 is not detected.
-            if ((dati.ToString().IndexOf("pn=" + Global.UserInfo.PlayerName) > 0) || (dati.ToString() == "end"))
+            if ((dati.IndexOf("pn=" + Global.UserInfo.PlayerName) > 0) || (dati == "end"))
                 return false;
             else
                 return true;
