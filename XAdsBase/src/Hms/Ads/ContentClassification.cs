@@ -49,7 +49,7 @@ namespace Com.Galvorio.Hms.Ads
 /// <summary>
 /// <para>This class has been deprecated. Use the &apos;ContentClassification&apos; type. This type will be removed in a future release.</para>
 /// </summary>
-/// <java-name>com/galvorio/hms/ads/ContentClassificationConsts</java-name>
+/// <java-name>com/galvorio/hms/ads/ContentClassification</java-name>
 
 	[global::System.ObsoleteAttribute (@"Use the 'ContentClassification' type. This type will be removed in a future release.", true)]
 	[global::Android.Runtime.Register ("com/galvorio/hms/ads/ContentClassification", DoNotGenerateAcw=true)]

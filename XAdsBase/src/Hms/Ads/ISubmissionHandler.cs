@@ -8,8 +8,7 @@ namespace Com.Galvorio.Hms.Ads {
 	public interface ISubmissionHandler : IJavaObject {
 
 
-		// The Java type parameter T does not appear in this binding. The eq argument maps to
-		// RequestParams.
+		// The Java type parameter T does not appear in this binding.
 		[Register ("Code", "(Ljava/lang/String;Lcom/galvorio/hms/ads/eq;)V", "GetCode_Ljava_lang_String_Lcom_galvorio_hms_ads_eq_Handler:Com.Galvorio.Hms.Ads.IEuInvoker, XAdsBase-13.4.29.301")]
 		void Code (string p0, global::Com.Galvorio.Hms.Ads.Eq p1);
 
