@@ -68,7 +68,7 @@ namespace MusicDuello.Tests
         [Fact]
         public void CantantiAttuali_NessunaRipetizioneFinoAFineGiro()
         {
-            var cantanti = new CantantiAttualiIaliani();
+            var cantanti = new CantantiAttualiItaliani();
             var estratti = Enumerable.Range(0, cantanti.Count).Select(_ => cantanti.GetArtistaRandom()).ToList();
             Assert.Equal(cantanti.Count, estratti.Distinct().Count());
             // Finito il giro, si ricomincia.

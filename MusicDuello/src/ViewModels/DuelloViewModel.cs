@@ -27,7 +27,7 @@ namespace MusicDuello.ViewModels
         private List<TrackEnt> _musicTracks;
         private List<TrackEnt> _musicTracksArtist;
         private string artistaRandom = "";
-        private CantantiAttualiIaliani _generiItalianiRecenti = new CantantiAttualiIaliani();
+        private CantantiAttualiItaliani _generiItalianiRecenti = new CantantiAttualiItaliani();
         private ICloudService _cloudService1;
         private ICloudService _cloudService2;
         private ICloudService _cloudService3;
@@ -2002,7 +2002,7 @@ namespace MusicDuello.ViewModels
             _bonus100 = false;
             _bonus300 = false;
             SceltaMultiplaList = new ObservableCollection<TracceSfidaItem>();
-            _generiItalianiRecenti = new CantantiAttualiIaliani();
+            _generiItalianiRecenti = new CantantiAttualiItaliani();
             BusyIndicator = true;
             TotalTimerMusic = 0;
 

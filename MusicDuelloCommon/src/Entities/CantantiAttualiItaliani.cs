@@ -8,11 +8,11 @@ namespace MusicDuello.Common.Entities
   /// Fixed list of artist names, filled in the constructor, from which artists are drawn one at a
   /// time without repeats until every name has been used once.
   /// </summary>
-  public  class CantantiAttualiIaliani : List<string>
+  public  class CantantiAttualiItaliani : List<string>
     {
         private List<string> _estrattiList;
 
-        public CantantiAttualiIaliani()
+        public CantantiAttualiItaliani()
         {
             _estrattiList = new List<string>();
 
