@@ -579,7 +579,7 @@ namespace MusicDuello.ViewModels
 
             if (Global.SfidaGiornalieraEnt.TipoGioco == tipoGioco)
             {
-                if (Global.SfidaGiornalieraEnt.Catgoria == categoria || Global.SfidaGiornalieraEnt.Catgoria == "*all")
+                if (Global.SfidaGiornalieraEnt.Categoria == categoria || Global.SfidaGiornalieraEnt.Categoria == "*all")
                 {
                     // A "play" challenge returns right after paying; a "win" challenge pays only
                     // when the win count meets Occurs. Other Tipo values pay nothing.

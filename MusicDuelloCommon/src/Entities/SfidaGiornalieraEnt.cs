@@ -58,7 +58,7 @@ namespace MusicDuello.Common.Entities
         /// <summary>
         /// Categoria: artista, genere, *all
         /// </summary>
-        public string Catgoria
+        public string Categoria
         {
             get;set;
         }

@@ -79,7 +79,7 @@ namespace MusicDuello.Common.Entities
                 Key = key,
                 Descrizione = descrizione,
                 TipoGioco = tipoGioco,
-                Catgoria = categoria,
+                Categoria = categoria,
                 Tipo = tipo,
                 BaseBonus = baseBonus,
                 DurataInOre = durataInOre,
