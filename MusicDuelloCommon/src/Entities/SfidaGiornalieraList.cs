@@ -42,27 +42,27 @@ namespace MusicDuello.Common.Entities
         {
             sfidaGiornalieriList = new List<SfidaGiornalieraEnt>();
 
-            var sfidaGiornaliera = AggiungiBonusGiornalieri("entry",
+            var sfidaGiornaliera = NuovaSfidaGiornaliera("entry",
                 AppResources.bonus_enterapp, "entry", "*all", "play", 200,200,2,1,2);
             sfidaGiornalieriList.Add(sfidaGiornaliera);
 
-            sfidaGiornaliera = AggiungiBonusGiornalieri("playanygame",
+            sfidaGiornaliera = NuovaSfidaGiornaliera("playanygame",
                 AppResources.bonus_play_all, "game", "*all", "play", 200, 50,2,2,4);
             sfidaGiornalieriList.Add(sfidaGiornaliera);
 
-            sfidaGiornaliera = AggiungiBonusGiornalieri("playpop",
+            sfidaGiornaliera = NuovaSfidaGiornaliera("playpop",
                 AppResources.bonus_play_pop, "game", "pop", "play", 250, 50, 2, 2, 4);
             sfidaGiornalieriList.Add(sfidaGiornaliera);
 
-            sfidaGiornaliera = AggiungiBonusGiornalieri("playrock",
+            sfidaGiornaliera = NuovaSfidaGiornaliera("playrock",
                 AppResources.bonus_play_rock, "game", "rock", "play", 250, 50, 2, 2, 4);
             sfidaGiornalieriList.Add(sfidaGiornaliera);
             
-            sfidaGiornaliera = AggiungiBonusGiornalieri("playduello",
+            sfidaGiornaliera = NuovaSfidaGiornaliera("playduello",
                 AppResources.bonus_play_duello, "duello", "*all", "play", 300, 100, 4,2,4);
             sfidaGiornalieriList.Add(sfidaGiornaliera);
 
-            sfidaGiornaliera = AggiungiBonusGiornalieri("winduello",
+            sfidaGiornaliera = NuovaSfidaGiornaliera("winduello",
                 AppResources.bonus_win_duello, "duello", "*all", "win", 500,100,4,2,3);
             sfidaGiornalieriList.Add(sfidaGiornaliera);
         }
@@ -71,7 +71,7 @@ namespace MusicDuello.Common.Entities
         /// Builds an enabled challenge that has not been reached; the arguments are not checked, so
         /// keeping MinOccurs no greater than MaxOccurs is up to the caller.
         /// </summary>
-        private SfidaGiornalieraEnt AggiungiBonusGiornalieri(string key, string descrizione, string tipoGioco, string categoria, string tipo,
+        private SfidaGiornalieraEnt NuovaSfidaGiornaliera(string key, string descrizione, string tipoGioco, string categoria, string tipo,
             int baseBonus, int bonusPerOccurs, int durataInOre, int minOccurs, int maxOccurs)
         {
             return new SfidaGiornalieraEnt()
