@@ -42,29 +42,23 @@ namespace MusicDuello.Common.Entities
         {
             sfidaGiornalieriList = new List<SfidaGiornalieraEnt>();
 
-            var sfidaGiornaliera = NuovaSfidaGiornaliera("entry",
-                AppResources.bonus_enterapp, "entry", "*all", "play", 200,200,2,1,2);
-            sfidaGiornalieriList.Add(sfidaGiornaliera);
+            sfidaGiornalieriList.Add(NuovaSfidaGiornaliera("entry",
+                AppResources.bonus_enterapp, "entry", "*all", "play", 200,200,2,1,2));
 
-            sfidaGiornaliera = NuovaSfidaGiornaliera("playanygame",
-                AppResources.bonus_play_all, "game", "*all", "play", 200, 50,2,2,4);
-            sfidaGiornalieriList.Add(sfidaGiornaliera);
+            sfidaGiornalieriList.Add(NuovaSfidaGiornaliera("playanygame",
+                AppResources.bonus_play_all, "game", "*all", "play", 200, 50,2,2,4));
 
-            sfidaGiornaliera = NuovaSfidaGiornaliera("playpop",
-                AppResources.bonus_play_pop, "game", "pop", "play", 250, 50, 2, 2, 4);
-            sfidaGiornalieriList.Add(sfidaGiornaliera);
+            sfidaGiornalieriList.Add(NuovaSfidaGiornaliera("playpop",
+                AppResources.bonus_play_pop, "game", "pop", "play", 250, 50, 2, 2, 4));
 
-            sfidaGiornaliera = NuovaSfidaGiornaliera("playrock",
-                AppResources.bonus_play_rock, "game", "rock", "play", 250, 50, 2, 2, 4);
-            sfidaGiornalieriList.Add(sfidaGiornaliera);
+            sfidaGiornalieriList.Add(NuovaSfidaGiornaliera("playrock",
+                AppResources.bonus_play_rock, "game", "rock", "play", 250, 50, 2, 2, 4));
             
-            sfidaGiornaliera = NuovaSfidaGiornaliera("playduello",
-                AppResources.bonus_play_duello, "duello", "*all", "play", 300, 100, 4,2,4);
-            sfidaGiornalieriList.Add(sfidaGiornaliera);
+            sfidaGiornalieriList.Add(NuovaSfidaGiornaliera("playduello",
+                AppResources.bonus_play_duello, "duello", "*all", "play", 300, 100, 4,2,4));
 
-            sfidaGiornaliera = NuovaSfidaGiornaliera("winduello",
-                AppResources.bonus_win_duello, "duello", "*all", "win", 500,100,4,2,3);
-            sfidaGiornalieriList.Add(sfidaGiornaliera);
+            sfidaGiornalieriList.Add(NuovaSfidaGiornaliera("winduello",
+                AppResources.bonus_win_duello, "duello", "*all", "win", 500,100,4,2,3));
         }
 
         /// <summary>
