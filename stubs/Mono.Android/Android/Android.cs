@@ -85,13 +85,3 @@ namespace Android.Widget {
 		}
 	}
 }
-
-// The bindings' generated files alias these namespaces (using AndroidApp = global::Android.App; ...)
-// without naming a type in them; an alias needs its namespace to exist.
-namespace Android.App { internal static partial class NamespaceAnchor { } }
-namespace Android.Text { internal static partial class NamespaceAnchor { } }
-namespace Java.Net { internal static partial class NamespaceAnchor { } }
-namespace Java.Nio { internal static partial class NamespaceAnchor { } }
-namespace Java.Security { internal static partial class NamespaceAnchor { } }
-namespace Java.Util { internal static partial class NamespaceAnchor { } }
-namespace Java.Util.Concurrent { internal static partial class NamespaceAnchor { } }

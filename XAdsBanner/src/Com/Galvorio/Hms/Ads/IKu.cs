@@ -2,22 +2,6 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-using AndroidApp = global::Android.App;
-using AndroidContent = global::Android.Content;
-using AndroidGraph = global::Android.Graphics;
-using AndroidOS = global::Android.OS;
-using AndroidRuntime = global::Android.Runtime;
-using AndroidText = global::Android.Text;
-using AndroidUtil = global::Android.Util;
-using AndroidViews = global::Android.Views;
-using JavaIO = global::Java.IO;
-using JavaLang = global::Java.Lang;
-using JavaNet = global::Java.Net;
-using JavaNIO = global::Java.Nio;
-using JavaSecurity = global::Java.Security;
-using JavaUtil = global::Java.Util;
-using JavaUtilConcurrent = global::Java.Util.Concurrent;
-
 namespace Com.Galvorio.Hms.Ads {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.hms.ads']/interface[@name='ku']"
 	[Register ("com/galvorio/hms/ads/ku", "", "Com.Galvorio.Hms.Ads.IKuInvoker")]
