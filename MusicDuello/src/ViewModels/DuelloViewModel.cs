@@ -27,7 +27,7 @@ namespace MusicDuello.ViewModels
         private List<TrackEnt> _musicTracks;
         private List<TrackEnt> _musicTracksArtist;
         private string artistaRandom = "";
-        private CantantiAttualiItaliani _generiItalianiRecenti = new CantantiAttualiItaliani();
+        private CantantiAttualiItaliani _cantantiAttualiItaliani = new CantantiAttualiItaliani();
         private ICloudService _cloudService1;
         private ICloudService _cloudService2;
         private ICloudService _cloudService3;
@@ -1998,7 +1998,7 @@ namespace MusicDuello.ViewModels
             _bonus100 = false;
             _bonus300 = false;
             SceltaMultiplaList = new ObservableCollection<TracceSfidaItem>();
-            _generiItalianiRecenti = new CantantiAttualiItaliani();
+            _cantantiAttualiItaliani = new CantantiAttualiItaliani();
             BusyIndicator = true;
             TotalTimerMusic = 0;
 
