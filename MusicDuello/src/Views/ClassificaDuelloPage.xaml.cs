@@ -19,7 +19,7 @@ namespace MusicDuello.Views
             InitializeComponent();
 
             // The page shares the app-wide view model, so its state survives page instances.
-            _model = (ClassificaDuelloViewModel)App.ClassificaDuelloModel;
+            _model = App.ClassificaDuelloModel;
 
             // The view model keeps a reference to the page, likely to call back into it, such as
             // CreaMenu.

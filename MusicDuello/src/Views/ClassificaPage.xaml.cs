@@ -21,7 +21,7 @@ namespace MusicDuello.Views
             InitializeComponent();
 
             // The page shares the app-wide ranking view model across page instances.
-            _model = (ClassificaViewModel)App.ClassificaModel;
+            _model = App.ClassificaModel;
 
             _model.View = this;
             BindingContext = _model;

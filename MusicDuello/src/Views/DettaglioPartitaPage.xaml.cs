@@ -18,7 +18,7 @@ namespace MusicDuello.Views
             NavigationPage.SetHasNavigationBar(this, false);
 
             // The page shares the app-wide match-detail view model.
-            _model = (DettaglioPartitaViewModel)App.DettaglioPartitaModel;
+            _model = App.DettaglioPartitaModel;
 
             BindingContext = _model;
 
