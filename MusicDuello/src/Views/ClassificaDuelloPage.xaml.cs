@@ -51,12 +51,10 @@ namespace MusicDuello.Views
                 };
 
                 btn.Clicked+=this.btnAnnoClassifica_Clicked;
-                var _style = (Xamarin.Forms.Style)Xamarin.Forms.Application.Current.Resources["buttonPivotOn"];
-                btn.Style = _style;
+                btn.Style = (Xamarin.Forms.Style)Xamarin.Forms.Application.Current.Resources["buttonPivotOn"];
 
                 // For example, the third year binds to "FontiList[2]".
-                var oBinding = new Binding("FontiList[" + index.ToString() + "]");
-                btn.SetBinding(Button.OpacityProperty, oBinding);
+                btn.SetBinding(Button.OpacityProperty, new Binding("FontiList[" + index.ToString() + "]"));
 
                 // The opacities set here are local values. They replace the value supplied by the
                 // binding set above.

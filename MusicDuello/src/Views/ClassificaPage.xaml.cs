@@ -43,13 +43,11 @@ namespace MusicDuello.Views
             };
 
             btnScelta.Clicked += this.btnClassificaPerScelta_Clicked;
-            var _style = (Xamarin.Forms.Style)Xamarin.Forms.Application.Current.Resources["buttonPivotOn"];
-            btnScelta.Style = _style;
+            btnScelta.Style = (Xamarin.Forms.Style)Xamarin.Forms.Application.Current.Resources["buttonPivotOn"];
 
             // Binds opacity to a "scelta" property of the view model. The local values set below
             // and in the click handlers replace what the binding supplies.
-            var oBinding = new Binding("scelta");
-            btnScelta.SetBinding(Button.OpacityProperty, oBinding);
+            btnScelta.SetBinding(Button.OpacityProperty, new Binding("scelta"));
 
             // Index 0 is the multiple-choice mode and index 1 is the voice mode. The selected mode
             // is fully opaque and the other is dimmed to 0.8.
@@ -75,12 +73,10 @@ namespace MusicDuello.Views
             };
 
             btnVoce.Clicked+=this.btnClassificaPerVoce_Clicked;
-            _style = (Xamarin.Forms.Style)Xamarin.Forms.Application.Current.Resources["buttonPivotOn"];
-            btnVoce.Style = _style;
+            btnVoce.Style = (Xamarin.Forms.Style)Xamarin.Forms.Application.Current.Resources["buttonPivotOn"];
 
             // Same scheme as the choice button, bound to "voce".
-            oBinding = new Binding("voce");
-            btnVoce.SetBinding(Button.OpacityProperty, oBinding);
+            btnVoce.SetBinding(Button.OpacityProperty, new Binding("voce"));
 
             // This button is highlighted only when voice mode (index 1) is selected.
             if (_model.ModalitaGiocoIndex == 1)

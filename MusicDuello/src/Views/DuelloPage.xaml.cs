@@ -219,10 +219,9 @@ namespace MusicDuello.Views
                     sceltaMultiplaView3.FadeTo(index == 3 ? 1 : 0.8, 250),
                     sceltaMultiplaView3.ScaleTo(index == 3 ? 1.1 : 0.9, 250)
                 );
-            var sceltaMultipla = int.Parse(sceltaMultiplaItemView.ClassId);
             try
             {
-                await _model.VerificaSceltaMultipla(sceltaMultipla);
+                await _model.VerificaSceltaMultipla(index);
             }
             catch
             {

@@ -205,10 +205,9 @@ namespace MusicDuello.Views
                 sceltaMultiplaView3.ScaleTo(indiceAttivata == 3 ? 1.1 : 0.9, 250)
             );
 
-            Int32 indiceScelta = int.Parse(sceltaMultiplaItemView.ClassId);
             try
             {
-                await _model.VerificaSceltaMultipla(indiceScelta);
+                await _model.VerificaSceltaMultipla(indiceAttivata);
             }catch { }
         }
     }
