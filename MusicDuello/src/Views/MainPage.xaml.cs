@@ -27,7 +27,7 @@ namespace MusicDuello.Views
         /// Duration in milliseconds of the zoom on a tapped tile; the Obiettivi tile shrinks back
         /// in half this time.
         /// </summary>
-        uint closeTimer = 300;  //durata dello zoom
+        uint durataZoom = 300;  //durata dello zoom
         private double ingrandimento = 2.0; //fattore di ingrandimento pulsanti
         private ITimerService Timer1;
         private ITimerService Timer2;
@@ -235,9 +235,9 @@ namespace MusicDuello.Views
             {
                 _model.IntroIsVisible = false;
                 Global.CurrentView = "ObiettiviPage";
-                await imgObiettivi.ScaleTo(ingrandimento, closeTimer);
+                await imgObiettivi.ScaleTo(ingrandimento, durataZoom);
                 await _model.VisualizzaObiettivi();
-                await imgObiettivi.ScaleTo(1, closeTimer/2);
+                await imgObiettivi.ScaleTo(1, durataZoom/2);
             }
         }
 
@@ -250,7 +250,7 @@ namespace MusicDuello.Views
             if (Global.ReteDatiDisponibile && Global.CurrentView != "GeneriPage")
             {
                 _model.IntroIsVisible = false;
-                await imgModScelta.ScaleTo(ingrandimento, closeTimer);
+                await imgModScelta.ScaleTo(ingrandimento, durataZoom);
                 _model.ModalitaGioco = ModalitaGiocoEnum.PerGenereMusicale;
                 await _model.SceltaGenere();
                 // Reset in 1 ms, so the tile snaps back instead of animating.
@@ -263,7 +263,7 @@ namespace MusicDuello.Views
             if (Global.ReteDatiDisponibile && Global.CurrentView != "GeneriPage")
             {
                 _model.IntroIsVisible = false;
-                await imgModVoce.ScaleTo(ingrandimento, closeTimer);
+                await imgModVoce.ScaleTo(ingrandimento, durataZoom);
                 _model.ModalitaGioco = ModalitaGiocoEnum.PerGenereMusicaleVoce;
                 await _model.SceltaGenere();
                 await imgModVoce.ScaleTo(1, 1);
@@ -279,7 +279,7 @@ namespace MusicDuello.Views
             {
                 _model.IntroIsVisible = false;
                 Global.CurrentView = "DuelloStartupPage";
-                await imgDuello.ScaleTo(ingrandimento, closeTimer);
+                await imgDuello.ScaleTo(ingrandimento, durataZoom);
                 _model.GiocoDuello();
                 await imgDuello.ScaleTo(1, 1);                
             }
@@ -291,7 +291,7 @@ namespace MusicDuello.Views
             {
                 _model.IntroIsVisible = false;
                 Global.CurrentView = "ClassificaDuelloPage";
-                await imgClassificaDuello.ScaleTo(ingrandimento, closeTimer);
+                await imgClassificaDuello.ScaleTo(ingrandimento, durataZoom);
                 await _model.VisualizzaMenuClassificheDuello();
                 await imgClassificaDuello.ScaleTo(1, 1);
             }
@@ -303,7 +303,7 @@ namespace MusicDuello.Views
             {
                 _model.IntroIsVisible = false;
                 Global.CurrentView = "ClassificaPage";
-                await imgClassifica.ScaleTo(ingrandimento, closeTimer);
+                await imgClassifica.ScaleTo(ingrandimento, durataZoom);
                 await _model.VisualizzaMenuClassifiche();
                 await imgClassifica.ScaleTo(1, 1);
             }
@@ -318,7 +318,7 @@ namespace MusicDuello.Views
             {
                 _model.IntroIsVisible = false;
                 Global.CurrentView = "ImpostazioniPage";
-                await imgImpostazioni.ScaleTo(ingrandimento, closeTimer);
+                await imgImpostazioni.ScaleTo(ingrandimento, durataZoom);
                 await _model.VisualizzaImpoostazioni();
                 await imgImpostazioni.ScaleTo(1, 1);
             }
@@ -330,7 +330,7 @@ namespace MusicDuello.Views
             {
                 _model.IntroIsVisible = false;
                 Global.CurrentView = "AboutPage";
-                await imgAbout.ScaleTo(ingrandimento, closeTimer);
+                await imgAbout.ScaleTo(ingrandimento, durataZoom);
                 await _model.VisualizzaAbout();
                 await imgAbout.ScaleTo(1, 1);
             }
