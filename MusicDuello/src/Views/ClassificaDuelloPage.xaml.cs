@@ -21,8 +21,8 @@ namespace MusicDuello.Views
             // The page shares the app-wide view model, so its state survives page instances.
             _model = App.ClassificaDuelloModel;
 
-            // The view model keeps a reference to the page, likely to call back into it, such as
-            // CreaMenu.
+            // The view model keeps a reference to the page to call back into it: it rebuilds the
+            // year menu with CreaMenu.
             _model.View = this;
             BindingContext = _model;
 
