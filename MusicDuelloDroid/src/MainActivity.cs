@@ -208,10 +208,7 @@ namespace MusicDuello.Droid
             };
         }
     }
-}
 
-namespace sytaRo.Droid
-{
     /// <summary>
     /// Alarms do not survive a reboot, so the periodic alarm is scheduled again after boot and
     /// after the app is updated.

@@ -1,7 +1,7 @@
 using Android.App;
 using Android.OS;
 
-namespace Musicduello.Droid
+namespace MusicDuello.Droid
 {
     /// <summary>
     /// NoHistory drops the splash from the back stack, so Back from MainActivity does not return to
@@ -13,7 +13,7 @@ namespace Musicduello.Droid
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            StartActivity(typeof(MusicDuello.Droid.MainActivity));
+            StartActivity(typeof(MainActivity));
         }
     }
 }
