@@ -198,8 +198,8 @@ namespace MusicDuello.Host.Tests
             {
                 MenuPronto();
                 // The page's banner through the renderer of the SDK the settings choose.
-                foreach (var (tipo, renderer) in new[] { (Global.TipoBannerEnum.Hms, typeof(ElneRen.Droid.BannerAdViewRenderer)),
-                                                         (Global.TipoBannerEnum.GoogleServices, typeof(ElneRen.Droid.CustomAdViewRenderer)) })
+                foreach (var (tipo, renderer) in new[] { (Global.TipoBannerEnum.Hms, typeof(MusicDuello.Droid.BannerAdViewRenderer)),
+                                                         (Global.TipoBannerEnum.GoogleServices, typeof(MusicDuello.Droid.CustomAdViewRenderer)) })
                 {
                     Global.TipoBanner = tipo;
                     Assert.Contains("=== GeneriPage ===", _app.Host.Execute("tap imgModScelta"));

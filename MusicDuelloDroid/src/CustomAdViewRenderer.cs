@@ -9,10 +9,10 @@ using Xamarin.Forms;
 using MusicDuello.Common;
 using Plugin.Settings;
 
-[assembly: ExportRenderer(typeof(CustomAdGMSView), typeof(ElneRen.Droid.CustomAdViewRenderer))]
-[assembly: ExportRenderer(typeof(CustomAdHMSView), typeof(ElneRen.Droid.BannerAdViewRenderer))]
+[assembly: ExportRenderer(typeof(CustomAdGMSView), typeof(MusicDuello.Droid.CustomAdViewRenderer))]
+[assembly: ExportRenderer(typeof(CustomAdHMSView), typeof(MusicDuello.Droid.BannerAdViewRenderer))]
 
-namespace ElneRen.Droid
+namespace MusicDuello.Droid
 {
     /// <summary>
     /// Renders CustomAdGMSView as an AdMob AdView. The native view is created once, for the first
