@@ -10,7 +10,6 @@ using FFImageLoading.Forms.Platform;
 using static Android.Views.View;
 using MusicDuello.Common.Services;
 using MusicDuello.Droid.Services;
-using Xamarin.Admob.Android;
 using AndroidX.Core.App;
 using Plugin.Permissions;
 using MusicDuello.UserControls;

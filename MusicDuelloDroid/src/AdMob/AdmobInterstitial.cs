@@ -4,7 +4,6 @@ using static MusicDuello.Common.Global;
 using MusicDuello.Common.Services;
 using MusicDuello.Droid.Services;
 using System;
-using Xamarin.Admob.Android;
 
 namespace MusicDuello.Droid.AdMob
 {
@@ -15,7 +14,7 @@ namespace MusicDuello.Droid.AdMob
     {
 
         private InterstitialAd _ad;
-        Xamarin.Admob.Android.InterstitialAdListener intlistener;
+        InterstitialAdListener intlistener;
 
         public event EventHandler<EventArgs> AdVideoLoaded;
         public event EventHandler<EventArgs> AdVideoFailedReceived;
@@ -30,7 +29,7 @@ namespace MusicDuello.Droid.AdMob
 
             _ad.AdUnitId = adUnit;
 
-            intlistener = new Xamarin.Admob.Android.InterstitialAdListener(_ad);
+            intlistener = new InterstitialAdListener(_ad);
             intlistener.AdVideoLoaded += AdMobListener_AdVideoLoaded;
             intlistener.OnAdFailedToReceive += AdMobListener_AdVideoFailedReceived;
             intlistener.AdVideoOpened += AdMobListener_AdVideoCompleted;

@@ -1,7 +1,7 @@
 using System;
 using Plugin.Settings;
 
-namespace Xamarin.Admob.Android
+namespace MusicDuello.Droid.AdMob
 {
     /// <summary>
     /// Wraps one interstitial and re-raises its load, failure, open and click callbacks as events.
