@@ -54,10 +54,10 @@ namespace MusicDuello.Droid
         /// ApplyDimension with Dip treats the argument as dp and returns pixels. For example, 400
         /// at density 2.0 gives 800.
         /// </summary>
-        private int PixelsToDp(int pixels)
+        private int DpToPixels(int dp)
         {
             int dps = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip,
-                                            pixels, this.Resources.DisplayMetrics);
+                                            dp, this.Resources.DisplayMetrics);
             return dps;
         }
 

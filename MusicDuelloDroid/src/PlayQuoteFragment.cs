@@ -35,7 +35,7 @@ namespace MusicDuello.Droid
             LinearLayout layout = new LinearLayout(this.Activity);
             // The sizes go through ApplyDimension as dp. At density 3.0, 400 x 100 becomes 1200 x
             // 300 pixels.
-            layout.LayoutParameters = new ViewGroup.LayoutParams(PixelsToDp(400), PixelsToDp(100));
+            layout.LayoutParameters = new ViewGroup.LayoutParams(DpToPixels(400), DpToPixels(100));
             TextView Label = new TextView(this.Activity);
 
             Label.SetPadding(0, 0, 0, 0);
@@ -55,15 +55,15 @@ namespace MusicDuello.Droid
             scrollview.SetBackgroundColor(Android.Graphics.Color.Red);
 
             scrollview.AddView(layout);
-            scrollview.LayoutParameters = new ViewGroup.LayoutParams(PixelsToDp(300), PixelsToDp(100));
+            scrollview.LayoutParameters = new ViewGroup.LayoutParams(DpToPixels(300), DpToPixels(100));
 
             return scrollview;
         }
 
-        private int PixelsToDp(int pixels)
+        private int DpToPixels(int dp)
         {
             int dps = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip,
-                                                    pixels, this.Resources.DisplayMetrics);
+                                                    dp, this.Resources.DisplayMetrics);
             return dps;
         }
         void Btn_Click(object sender, EventArgs arg)
