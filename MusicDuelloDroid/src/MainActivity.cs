@@ -56,7 +56,7 @@ namespace MusicDuello.Droid
             global::Xamarin.Essentials.Platform.Init(this, bundle);
 
             FFImageLoading.Forms.Platform.CachedImageRenderer.Init(true);
-            var _deviceService = new DeviceService();
+            var deviceService = new DeviceService();
             FirebaseApp.InitializeApp(this);
             DroidApp.MainActivity = this;
             CrossCurrentActivity.Current.Init(this, bundle);
@@ -66,7 +66,7 @@ namespace MusicDuello.Droid
             // Set before Inizializza and LoadApplication, so the shared code sees the right value
             // when they run.
             Global.IsPlayServiceAvailable = TestIfGooglePlayServicesIsInstalled();
-            app.SetService<IDeviceService>(_deviceService);
+            app.SetService<IDeviceService>(deviceService);
             app.Inizializza();
             LoadApplication(app);
 

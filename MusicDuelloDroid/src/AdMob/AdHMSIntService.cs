@@ -47,11 +47,11 @@ namespace MusicDuello.Droid.AdMob
         /// <summary>
         /// Each call makes a new ad and listener; handlers on earlier listeners stay attached.
         /// </summary>
-        public void Load(string unidId)
+        public void Load(string adUnit)
         {
             _ad = new InterstitialAd(androidContext);
 
-            _ad.AdId = unidId;
+            _ad.AdId = adUnit;
 
             intlistener = new InterstitialAdListener(_ad);
             intlistener.AdVideoLoaded += AdMobListener_AdVideoLoaded;
