@@ -46,7 +46,7 @@ namespace MusicDuello.Droid
         protected override void OnDraw(Canvas canvas)
         {
             // Access Logical Control
-            RadialProgress ctrl = this.Element as RadialProgress;
+            RadialProgress ctrl = this.Element;
 
             // Center of Radial
             float xPos = 0;
@@ -110,7 +110,7 @@ namespace MusicDuello.Droid
 
             // Sweep is the share of a full turn, e.g. Progress 15 of Max 60 gives 90 degrees. With
             // Max of zero the float division gives infinity or NaN instead of throwing.
-            float sweep = (float)(nActProgress * 360) / (float)ctrl.Max;
+            float sweep = (float)(nActProgress * 360) / ctrl.Max;
             // Android measures angles clockwise from three o'clock, so 270 starts the slice at
             // twelve o'clock.
             float start = 270;
@@ -136,7 +136,7 @@ namespace MusicDuello.Droid
             {
                 // Float ToString can produce many decimals and uses the current culture, e.g. 1 of
                 // 3 gives 33.33333%.
-                sDisplayText = ((float)(nActProgress * 100) / (float)ctrl.Max).ToString() + "%";
+                sDisplayText = ((float)(nActProgress * 100) / ctrl.Max).ToString() + "%";
             }
 
             // Upper Text
