@@ -25,11 +25,9 @@ namespace MusicDuello.Droid
             // Must be called before any content is set, or Android rejects the window feature.
             this.RequestWindowFeature(WindowFeatures.NoTitle);
 
-            string BannerSenzaSoldi = "";
-            string Titolo = "";
             // The message is read from the shared game model once, when the activity is created.
-            BannerSenzaSoldi = MusicDuello.App.GameModel.RichiestaPerBannerTesto;
-            Titolo = "Music Duello";
+            string BannerSenzaSoldi = MusicDuello.App.GameModel.RichiestaPerBannerTesto;
+            string Titolo = "Music Duello";
 
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
             builder.SetTitle(Titolo)
@@ -56,9 +54,8 @@ namespace MusicDuello.Droid
         /// </summary>
         private int DpToPixels(int dp)
         {
-            int dps = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip,
+            return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip,
                                             dp, this.Resources.DisplayMetrics);
-            return dps;
         }
 
         private void CloseDialog()

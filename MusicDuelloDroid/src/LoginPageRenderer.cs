@@ -57,7 +57,7 @@ namespace MusicDuello.Droid
                         // SuccessfulLoginAction runs, so the callback sees the complete profile.
                         Global.UserInfo.FacebookUserId = obj["id"].ToString();
                         Global.UserInfo.PlayerName = obj["name"].ToString();
-                        Global.UserInfo.FacebookToken = eventArgs.Account.Properties["access_token"];
+                        Global.UserInfo.FacebookToken = accessToken;
                         Global.UserInfo.FacebookLogin = true;
                         App.Instance.SuccessfulLoginAction(true);
                     }

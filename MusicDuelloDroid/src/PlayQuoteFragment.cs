@@ -62,9 +62,8 @@ namespace MusicDuello.Droid
 
         private int DpToPixels(int dp)
         {
-            int dps = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip,
+            return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip,
                                                     dp, this.Resources.DisplayMetrics);
-            return dps;
         }
         void Btn_Click(object sender, EventArgs arg)
         {

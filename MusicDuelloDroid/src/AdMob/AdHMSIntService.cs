@@ -131,8 +131,6 @@ namespace MusicDuello.Droid.AdMob
 
         private void AdMobListener_AdVideoClicked(object sender, EventArgs e)
         {
-            var ma = androidContext;
-
             if (AdVideoClicked != null)
             {
                 AdVideoClicked(this, null);

@@ -254,8 +254,7 @@ namespace MusicDuello.Droid.Background
             var big1 = new App.Notification.BigTextStyle();
             big1.BigText(messaggio);
 
-            App.Notification.BigTextStyle big = null;
-            big = new App.Notification.BigTextStyle();
+            App.Notification.BigTextStyle big = new App.Notification.BigTextStyle();
             big.SetSummaryText(messaggio);
             big.BigText(summary);
 

@@ -161,8 +161,7 @@ namespace MusicDuello.Droid.Background
 
 
                 //Recupero il NotificationManager
-            NotificationManager notificationManager;
-            notificationManager = (NotificationManager)this.GetSystemService(Context.NotificationService);
+            NotificationManager notificationManager = (NotificationManager)this.GetSystemService(Context.NotificationService);
 
             notificationManager.Notify(100, prebuilder.Build());
            

@@ -35,7 +35,6 @@ namespace MusicDuello.Droid.Services
             }
             bool isScheduled = false;
 
-            long triggerTime = SystemClock.ElapsedRealtime() + (long)startAlertTime.TotalMilliseconds;
             Console.WriteLine("MusicDuello - job  - Alarmservice Initializing");
 
             if (!isScheduled)

@@ -55,14 +55,12 @@ namespace MusicDuello.Droid.Services
             _player.PrepareAsync();
             _player.Error += (s, a) =>
             {
-                EventArgs e = new EventArgs();
-                OnDownloadError(e);
+                OnDownloadError(new EventArgs());
                 _player.Reset();
             };
             _player.Prepared += (s, a) =>
             {
-                EventArgs e = new EventArgs();
-                OnDownloadComplete(e);
+                OnDownloadComplete(new EventArgs());
             };
         }
 
@@ -112,8 +110,7 @@ namespace MusicDuello.Droid.Services
         protected virtual void OnDownloadComplete(EventArgs e)
         {
             musicTimeout.Stop();
-            EventHandler<EventArgs> handler = DownloadComplete;
-            handler?.Invoke(this, e);
+            DownloadComplete?.Invoke(this, e);
         }
         public event EventHandler<EventArgs> DownloadComplete;
 
@@ -121,8 +118,7 @@ namespace MusicDuello.Droid.Services
         protected virtual void OnDownloadError(EventArgs e)
         {
             musicTimeout.Stop();
-            EventHandler<EventArgs> handler = DownloadError;
-            handler?.Invoke(this, e);
+            DownloadError?.Invoke(this, e);
         }
         public event EventHandler<EventArgs> DownloadError;
 
