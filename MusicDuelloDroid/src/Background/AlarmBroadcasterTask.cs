@@ -24,7 +24,7 @@ namespace MusicDuello.Droid.Background
     {
         string appName = "MusicDuello";
 
-        public enum TipoBackugroundJob
+        public enum TipoBackgroundJob
         {
             SfidaGiornaliera,
             All = 999
@@ -44,7 +44,7 @@ namespace MusicDuello.Droid.Background
         /// Returns true only when a challenge was created and notified in this pass; every early
         /// exit and any exception give false.
         /// </summary>
-        public async Task<bool> EseguiBackground(Context context, Intent intent, TipoBackugroundJob tipoBackgroundJob = TipoBackugroundJob.All)
+        public async Task<bool> EseguiBackground(Context context, Intent intent, TipoBackgroundJob tipoBackgroundJob = TipoBackgroundJob.All)
         {
             bool ret = false;
 
@@ -106,7 +106,7 @@ namespace MusicDuello.Droid.Background
             #endregion Test
 
 
-            if (tipoBackgroundJob == TipoBackugroundJob.All || tipoBackgroundJob == TipoBackugroundJob.SfidaGiornaliera)
+            if (tipoBackgroundJob == TipoBackgroundJob.All || tipoBackgroundJob == TipoBackgroundJob.SfidaGiornaliera)
             {
                 try
                 {

@@ -77,7 +77,7 @@ namespace MusicDuello.Droid.Background
 
                 try
                 {
-                    var ret = await alarmB.EseguiBackground(context, intent, AlarmBroadcasterTask.TipoBackugroundJob.SfidaGiornaliera);
+                    var ret = await alarmB.EseguiBackground(context, intent, AlarmBroadcasterTask.TipoBackgroundJob.SfidaGiornaliera);
                     // Written only when EseguiBackground returns without throwing, whatever its
                     // result.
                     CrossSettings.Current.AddOrUpdateValue("DataUltimoBackground", DateTime.Now);

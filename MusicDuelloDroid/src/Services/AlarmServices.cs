@@ -81,7 +81,7 @@ namespace MusicDuello.Droid.Services
         public async Task EseguiBackground()
         {
             AlarmBroadcasterTask alarmBroadcasterTask = new AlarmBroadcasterTask();
-            await alarmBroadcasterTask.EseguiBackground(Application.Context.ApplicationContext, null, AlarmBroadcasterTask.TipoBackugroundJob.All);
+            await alarmBroadcasterTask.EseguiBackground(Application.Context.ApplicationContext, null, AlarmBroadcasterTask.TipoBackgroundJob.All);
         }
 
         public bool IsActive => isActive;
