@@ -25,11 +25,9 @@ namespace MusicDuello.Droid
             // Must be called before any content is set, or Android rejects the window feature.
             this.RequestWindowFeature(WindowFeatures.NoTitle);
 
-            string BannerSenzaSoldi = "";
-            string Titolo = "";
             // The message is read from the shared game model once, when the activity is created.
-            BannerSenzaSoldi = MusicDuello.App.GameModel.RichiestaPerBannerTesto;
-            Titolo = "Music Duello";
+            string BannerSenzaSoldi = MusicDuello.App.GameModel.RichiestaPerBannerTesto;
+            string Titolo = "Music Duello";
 
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
             builder.SetTitle(Titolo)
@@ -54,11 +52,10 @@ namespace MusicDuello.Droid
         /// ApplyDimension with Dip treats the argument as dp and returns pixels. For example, 400
         /// at density 2.0 gives 800.
         /// </summary>
-        private int PixelsToDp(int pixels)
+        private int DpToPixels(int dp)
         {
-            int dps = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip,
-                                            pixels, this.Resources.DisplayMetrics);
-            return dps;
+            return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip,
+                                            dp, this.Resources.DisplayMetrics);
         }
 
         private void CloseDialog()

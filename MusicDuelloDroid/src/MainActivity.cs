@@ -10,7 +10,6 @@ using FFImageLoading.Forms.Platform;
 using static Android.Views.View;
 using MusicDuello.Common.Services;
 using MusicDuello.Droid.Services;
-using Xamarin.Admob.Android;
 using AndroidX.Core.App;
 using Plugin.Permissions;
 using MusicDuello.UserControls;
@@ -57,7 +56,7 @@ namespace MusicDuello.Droid
             global::Xamarin.Essentials.Platform.Init(this, bundle);
 
             FFImageLoading.Forms.Platform.CachedImageRenderer.Init(true);
-            var _deviceService = new DeviceService();
+            var deviceService = new DeviceService();
             FirebaseApp.InitializeApp(this);
             DroidApp.MainActivity = this;
             CrossCurrentActivity.Current.Init(this, bundle);
@@ -67,7 +66,7 @@ namespace MusicDuello.Droid
             // Set before Inizializza and LoadApplication, so the shared code sees the right value
             // when they run.
             Global.IsPlayServiceAvailable = TestIfGooglePlayServicesIsInstalled();
-            app.SetService<IDeviceService>(_deviceService);
+            app.SetService<IDeviceService>(deviceService);
             app.Inizializza();
             LoadApplication(app);
 
@@ -208,10 +207,7 @@ namespace MusicDuello.Droid
             };
         }
     }
-}
 
-namespace sytaRo.Droid
-{
     /// <summary>
     /// Alarms do not survive a reboot, so the periodic alarm is scheduled again after boot and
     /// after the app is updated.

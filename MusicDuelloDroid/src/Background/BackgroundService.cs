@@ -77,7 +77,7 @@ namespace MusicDuello.Droid.Background
 
                 try
                 {
-                    var ret = await alarmB.EseguiBackground(context, intent, AlarmBroadcasterTask.TipoBackugroundJob.SfidaGiornaliera);
+                    var ret = await alarmB.EseguiBackground(context, intent, AlarmBroadcasterTask.TipoBackgroundJob.SfidaGiornaliera);
                     // Written only when EseguiBackground returns without throwing, whatever its
                     // result.
                     CrossSettings.Current.AddOrUpdateValue("DataUltimoBackground", DateTime.Now);
@@ -161,8 +161,7 @@ namespace MusicDuello.Droid.Background
 
 
                 //Recupero il NotificationManager
-            NotificationManager notificationManager;
-            notificationManager = (NotificationManager)this.GetSystemService(Context.NotificationService);
+            NotificationManager notificationManager = (NotificationManager)this.GetSystemService(Context.NotificationService);
 
             notificationManager.Notify(100, prebuilder.Build());
            
