@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using FormsStandIn;
 using MusicDuello.Common;
 using MusicDuello.Common.Entities;
 using MusicDuello.Droid.Services;
@@ -109,6 +110,18 @@ namespace MusicDuello.Cloud.Tests
             Assert.Equal("obiettivi-anna", (await _cloud.GetDuelloScoreById("42")).Obiettivi);
             Assert.Null(await _cloud.GetDuelloScore("Giulia88"));
             Assert.Equal(500, (await _cloud.GetDuelloScoreLocalPlayer("Giulia88")).Punti);
+        }
+
+        [Fact]
+        public async Task DuelloScoreDelGiocatoreCreatoUnaVoltaDaChiamateInsieme()
+        {
+            Global.UserInfo = new InfoDevice("dev-3") { PlayerName = "carla", PlayerId = "77", PuntiClassifica = 220 };
+
+            // Started together on the main thread, as the sign-in saves the objectives and the entry points.
+            using (var looper = new MainLooper())
+                await looper.Invoke(() => Task.WhenAll(Enumerable.Range(0, 3).Select(_ => _cloud.SetDuelloScore("carla", "obiettivi-carla"))));
+
+            Assert.Single(await _cloud.ClassificaDuelli(Global.AnnoAttuale));
         }
 
         [Fact]

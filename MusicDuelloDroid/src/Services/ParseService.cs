@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace MusicDuello.Droid.Services
@@ -39,6 +40,11 @@ namespace MusicDuello.Droid.Services
         private const int NumRigheClassifica = 10;
 
         private const int NumRigheClassificaDuello = 100;
+
+        /// <summary>
+        /// Every ParseService of the app writes the duel records through this one gate.
+        /// </summary>
+        private static readonly SemaphoreSlim ScritturaDuelloScore = new SemaphoreSlim(1, 1);
 
         #region Device
         /// <summary>
@@ -225,9 +231,23 @@ namespace MusicDuello.Droid.Services
         /// <summary>
         /// Writes the year's duel record of a player: a local robot player's from localPlayerStat,
         /// this device's player from Global.UserInfo. Objectives are left as they are when
-        /// obiettivi is null.
+        /// obiettivi is null. One call at a time, from the lookup through the save, so calls that
+        /// overlap find the record that an earlier one saved instead of making another.
         /// </summary>
         public async Task SetDuelloScore(int anno, string username, string obiettivi, bool localPlayer, StatisticheEnt localPlayerStat)
+        {
+            await ScritturaDuelloScore.WaitAsync();
+            try
+            {
+                await ScriviDuelloScore(anno, username, obiettivi, localPlayer, localPlayerStat);
+            }
+            finally
+            {
+                ScritturaDuelloScore.Release();
+            }
+        }
+
+        private async Task ScriviDuelloScore(int anno, string username, string obiettivi, bool localPlayer, StatisticheEnt localPlayerStat)
         {
             ParseObject riga = null;
             string playerId = localPlayer ? "" : Global.UserInfo.PlayerId;
