@@ -140,6 +140,9 @@ namespace MusicDuello.Game.Tests
     {
         public List<string> Punteggi = new List<string>();
         public List<InfoDevice> DeviceSalvati = new List<InfoDevice>();
+        /// <summary>The robot players' names, each time a robot's stats are read or saved.</summary>
+        public List<string> RobotLetti = new List<string>();
+        public List<string> RobotSalvati = new List<string>();
         public Task<InfoDevice> LetturaInfoDevice(string deviceId) => Task.FromResult(new InfoDevice(deviceId));
         public Task SalvaInfoDevice(InfoDevice infoDevice) { DeviceSalvati.Add(infoDevice); return Task.CompletedTask; }
         public Task<InfoDevice> LetturaUserName(string userName) => Task.FromResult<InfoDevice>(null);
@@ -154,14 +157,14 @@ namespace MusicDuello.Game.Tests
         public Task<DuelloOnLine> LeggiDuello(DuelloOnLine duello) => Task.FromResult<DuelloOnLine>(null);
         public Task<IList<DuelloOnLine>> ElencoDuelliOnLine(DuelloOnLine duello) => Task.FromResult<IList<DuelloOnLine>>(new List<DuelloOnLine>());
         public Task<IList<PunteggioItem>> ClassificaDuelli(int anno) => Task.FromResult<IList<PunteggioItem>>(new List<PunteggioItem>());
-        public Task SetDuelloScoreLocalPlayer(string username, StatisticheEnt localPlayerStat) => Task.CompletedTask;
+        public Task SetDuelloScoreLocalPlayer(string username, StatisticheEnt localPlayerStat) { RobotSalvati.Add(username); return Task.CompletedTask; }
         public Task SetDuelloScore(string username) => Task.CompletedTask;
         public Task SetDuelloScore(string username, string obiettivi) => Task.CompletedTask;
         public Task SetDuelloScore(int anno, string username, string obiettivi, bool localPlayer, StatisticheEnt localPlayerStat) => Task.CompletedTask;
-        public Task<StatisticheEnt> GetDuelloScoreLocalPlayer(string userName) => Task.FromResult<StatisticheEnt>(null);
+        public Task<StatisticheEnt> GetDuelloScoreLocalPlayer(string userName) { RobotLetti.Add(userName); return Task.FromResult<StatisticheEnt>(null); }
         public Task<StatisticheEnt> GetDuelloScore(string userName) => Task.FromResult<StatisticheEnt>(null);
         public Task<StatisticheEnt> GetDuelloScoreById(string playerId) => Task.FromResult<StatisticheEnt>(null);
-        public Task<IList<CodiceDescr>> ElencoLocalPlayer() => Task.FromResult<IList<CodiceDescr>>(new List<CodiceDescr>());
+        public Task<IList<CodiceDescr>> ElencoLocalPlayer() => Task.FromResult<IList<CodiceDescr>>(new List<CodiceDescr> { new CodiceDescr("", "Giulia88") { IsFacebook = true } });
         public Task InserisciScore(string UserName, string scoreBoardName, int scoreValue) { Punteggi.Add(scoreBoardName + "=" + scoreValue); return Task.CompletedTask; }
         public Task DeleteAllScoreUser(string userName, string boardName) => Task.CompletedTask;
         public Task<IList<PunteggioItem>> GetBoardHighScores(string boardName) => Task.FromResult<IList<PunteggioItem>>(new List<PunteggioItem>());

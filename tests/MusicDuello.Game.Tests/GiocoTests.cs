@@ -208,5 +208,50 @@ namespace MusicDuello.Game.Tests
                 await robot.AttendiRiconoscimentoRobot(10);
             }
         }
+
+        [Fact]
+        public async Task Robot_UnDuelloContaPerIlRobotUnaVoltaESoloSeLHaGiocato()
+        {
+            Global.GlobalSettings.SecondiAttesaMinPerLocalRobot = 3;
+            Global.GlobalSettings.SecondiAttesaMaxPerLocalRobot = 4;
+            var duello = new DuelloViewModel { Genere = Global.Generi[0] };
+
+            // A private duel, which the robot never takes over, left with Reset.
+            await IniziaConRobotCheSalva(duello, true);
+            duello.Reset();
+            Assert.Empty(Ambiente.Cloud.RobotSalvati);
+
+            // A public duel that nobody joins: the robot takes it over, then the duel is left and
+            // Reset again, as by "Nuova partita" and leaving the page.
+            await IniziaConRobotCheSalva(duello, false);
+            for (int i = 0; i < 50 && !duello.ContatoreInizioGaraIsVisible; i++)
+                await Task.Delay(100);
+            Assert.True(duello.ContatoreInizioGaraIsVisible);
+            duello.Reset();
+            duello.Reset(false);
+            duello.Reset();
+            Assert.Equal(new[] { "Giulia88" }, Ambiente.Cloud.RobotSalvati);
+        }
+
+        /// <summary>
+        /// Starts duels until the robot drawn for one is a Facebook player, the only kind whose
+        /// stats are saved (half the draws give a "Player" name instead).
+        /// </summary>
+        static async Task IniziaConRobotCheSalva(DuelloViewModel duello, bool privata)
+        {
+            while (true)
+            {
+                duello.Reset();
+                // A search still running stops on its next poll.
+                await Task.Delay(600);
+                int letti = Ambiente.Cloud.RobotLetti.Count;
+                duello.Inizializza();
+                duello.PartitaPrivata = privata;
+                duello.RichiestaChiavePrivata = "";
+                duello.PlayGame();
+                if (Ambiente.Cloud.RobotLetti.Count > letti)
+                    return;
+            }
+        }
     }
 }

@@ -218,11 +218,13 @@ namespace MusicDuello.ViewModels {
 
         /// <summary>
         /// Updates the impersonated player's stats with a win, draw or loss bonus plus extras for
-        /// songs answered, and saves them online only for Facebook players.
+        /// songs answered, and saves them online only for Facebook players. A match counts once:
+        /// it also stops the robot, until InizializzaRobot prepares the next match.
         /// </summary>
         public async Task FineGioco()
         {
-            if (_localRobot == null) return;
+            if (_localRobot == null || bloccaRobot) return;
+            bloccaRobot = true;
 
             if (_localPlayerStat == null)
                 _localPlayerStat = new StatisticheEnt();

@@ -2036,7 +2036,7 @@ namespace MusicDuello.ViewModels
             NessunAvversarioIsVisible = false;
             BusyIndicator = false;
             GC.Collect(3);
-            if (duelloLocalRobot != null)
+            if (duelloLocalRobot != null && utilizzaLocalRobot)
                 await duelloLocalRobot.FineGioco();
         }
 
